@@ -1,0 +1,7 @@
+namespace IndigoScreenLib2
+{
+    /// <summary>
+    /// クローズ→ムービー完了時に発生するイベント
+  /// </summary>
+    public delegate void _IIndigoScreenCtrlEvents_CloseToMovieCompletedEventHandler();
+}
