@@ -1,5 +1,6 @@
 namespace IndigoScreenLib
 {
+  using IndigoScreenLib2;
 
   /// <summary>
   /// Values cross the COM boundary as integers, so each number must stay equal to the native type

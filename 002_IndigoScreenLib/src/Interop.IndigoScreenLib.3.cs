@@ -1,5 +1,6 @@
 namespace IndigoScreenLib
 {
+    using IndigoScreenLib2;
 
     /// <summary>
     /// IndigoScreenCtrlClass.
@@ -299,6 +300,49 @@ namespace IndigoScreenLib
         [System.Runtime.InteropServices.DispId(91)]
         public virtual extern void DisconnectSetup();
 
+        public virtual extern event _IIndigoScreenCtrlEvents_CameraLClickedEventHandler CameraLClicked;
+
+        public virtual extern event _IIndigoScreenCtrlEvents_CameraLDblClickedEventHandler CameraLDblClicked;
+
+        public virtual extern event _IIndigoScreenCtrlEvents_CameraRClickedEventHandler CameraRClicked;
+
+        public virtual extern event _IIndigoScreenCtrlEvents_CameraRDblClickedEventHandler CameraRDblClicked;
+
+        public virtual extern event _IIndigoScreenCtrlEvents_LiveConnectedEventHandler LiveConnected;
+
+        public virtual extern event _IIndigoScreenCtrlEvents_LiveDisconnectedEventHandler LiveDisconnected;
+
+        public virtual extern event _IIndigoScreenCtrlEvents_PlaybackConnectedEventHandler PlaybackConnected;
+
+        public virtual extern event _IIndigoScreenCtrlEvents_PlaybackDisconnectedEventHandler PlaybackDisconnected;
+
+        public virtual extern event _IIndigoScreenCtrlEvents_RecordingCalendarReceivedEventHandler RecordingCalendarReceived;
+
+        public virtual extern event _IIndigoScreenCtrlEvents_RecordingTimeTableReceivedEventHandler RecordingTimeTableReceived;
+
+        public virtual extern event _IIndigoScreenCtrlEvents_PlaybackPlayStartedEventHandler PlaybackPlayStarted;
+
+        public virtual extern event _IIndigoScreenCtrlEvents_PlaybackPlayStoppedEventHandler PlaybackPlayStopped;
+
+        public virtual extern event _IIndigoScreenCtrlEvents_PlaybackTimeChangedEventHandler PlaybackTimeChanged;
+
+        public virtual extern event _IIndigoScreenCtrlEvents_PlaybackEventListReceivedEventHandler PlaybackEventListReceived;
+
+        public virtual extern event _IIndigoScreenCtrlEvents_SetupConnectedEventHandler SetupConnected;
+
+        public virtual extern event _IIndigoScreenCtrlEvents_SetupDisconnectedEventHandler SetupDisconnected;
+
+        public virtual extern event _IIndigoScreenCtrlEvents_SetupBusyEventHandler SetupBusy;
+
+        public virtual extern event _IIndigoScreenCtrlEvents_SetupCompletedEventHandler SetupCompleted;
+
+        public virtual extern event _IIndigoScreenCtrlEvents_SetupOsdReceivedEventHandler SetupOsdReceived;
+
+        public virtual extern event _IIndigoScreenCtrlEvents_SetupOsdSizeReceivedEventHandler SetupOsdSizeReceived;
+
+        public virtual extern event _IIndigoScreenCtrlEvents_RecordingSectionListReceivedEventHandler RecordingSectionListReceived;
+
+        public virtual extern event _IIndigoScreenCtrlEvents_EventCalendarReceivedEventHandler EventCalendarReceived;
     }
     
     /// <summary>

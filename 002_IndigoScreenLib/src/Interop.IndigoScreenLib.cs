@@ -3,6 +3,7 @@ using System.Runtime.InteropServices;
 
 namespace IndigoScreenLib
 {
+    using IndigoScreenLib2;
     /// <summary>
     /// Sink object handed to the screen control's COM connection point; each interface method
     /// forwards the callback to its matching delegate field. ClassInterfaceType.None exposes only

@@ -308,5 +308,69 @@ namespace IndigoScreenLib2
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[DispId(110)]
 		public virtual extern void PlaybackInterval([In] DateTime From, [In] DateTime To);
+
+		public virtual extern event _IIndigoScreenCtrlEvents_BackupCompletedEventHandler BackupCompleted;
+
+		public virtual extern event _IIndigoScreenCtrlEvents_BackupFailedEventHandler BackupFailed;
+
+		public virtual extern event _IIndigoScreenCtrlEvents_BackupProgressChangedEventHandler BackupProgressChanged;
+
+		public virtual extern event _IIndigoScreenCtrlEvents_CameraLClickedEventHandler CameraLClicked;
+
+		public virtual extern event _IIndigoScreenCtrlEvents_CameraLDblClickedEventHandler CameraLDblClicked;
+
+		public virtual extern event _IIndigoScreenCtrlEvents_CameraRClickedEventHandler CameraRClicked;
+
+		public virtual extern event _IIndigoScreenCtrlEvents_CameraRDblClickedEventHandler CameraRDblClicked;
+
+		public virtual extern event _IIndigoScreenCtrlEvents_CancelToBackupCompletedEventHandler CancelToBackupCompleted;
+
+		public virtual extern event _IIndigoScreenCtrlEvents_CancelToMovieCompletedEventHandler CancelToMovieCompleted;
+
+		public virtual extern event _IIndigoScreenCtrlEvents_CloseToMovieCompletedEventHandler CloseToMovieCompleted;
+
+		public virtual extern event _IIndigoScreenCtrlEvents_EventCalendarReceivedEventHandler EventCalendarReceived;
+
+		public virtual extern event _IIndigoScreenCtrlEvents_LiveConnectedEventHandler LiveConnected;
+
+		public virtual extern event _IIndigoScreenCtrlEvents_LiveDisconnectedEventHandler LiveDisconnected;
+
+		public virtual extern event _IIndigoScreenCtrlEvents_PlaybackConnectedEventHandler PlaybackConnected;
+
+		public virtual extern event _IIndigoScreenCtrlEvents_PlaybackDisconnectedEventHandler PlaybackDisconnected;
+
+		public virtual extern event _IIndigoScreenCtrlEvents_PlaybackEventListReceivedEventHandler PlaybackEventListReceived;
+
+		public virtual extern event _IIndigoScreenCtrlEvents_PlaybackPlayStartedEventHandler PlaybackPlayStarted;
+
+		public virtual extern event _IIndigoScreenCtrlEvents_PlaybackPlayStoppedEventHandler PlaybackPlayStopped;
+
+		public virtual extern event _IIndigoScreenCtrlEvents_PlaybackTimeChangedEventHandler PlaybackTimeChanged;
+
+		public virtual extern event _IIndigoScreenCtrlEvents_RecordingCalendarReceivedEventHandler RecordingCalendarReceived;
+
+		public virtual extern event _IIndigoScreenCtrlEvents_RecordingSectionListReceivedEventHandler RecordingSectionListReceived;
+
+		public virtual extern event _IIndigoScreenCtrlEvents_RecordingTimeTableReceivedEventHandler RecordingTimeTableReceived;
+
+		public virtual extern event _IIndigoScreenCtrlEvents_SaveToAVIFailedEventHandler SaveToAVIFailed;
+
+		public virtual extern event _IIndigoScreenCtrlEvents_SetupBusyEventHandler SetupBusy;
+
+		public virtual extern event _IIndigoScreenCtrlEvents_SetupCompletedEventHandler SetupCompleted;
+
+		public virtual extern event _IIndigoScreenCtrlEvents_SetupConnectedEventHandler SetupConnected;
+
+		public virtual extern event _IIndigoScreenCtrlEvents_SetupDisconnectedEventHandler SetupDisconnected;
+
+		public virtual extern event _IIndigoScreenCtrlEvents_SetupOsdReceivedEventHandler SetupOsdReceived;
+
+		public virtual extern event _IIndigoScreenCtrlEvents_SetupOsdSizeReceivedEventHandler SetupOsdSizeReceived;
+
+		public virtual extern event _IIndigoScreenCtrlEvents_UpgradeCompletedEventHandler UpgradeCompleted;
+
+		public virtual extern event _IIndigoScreenCtrlEvents_UpgradeFailedEventHandler UpgradeFailed;
+
+		public virtual extern event _IIndigoScreenCtrlEvents_UpgradeReadyReceivedEventHandler UpgradeReadyReceived;
 	}
 }

@@ -12,8 +12,8 @@ namespace IndigoScreenLib2
     public interface _IIndigoScreenCtrlEvents_Event
     {
         /// <summary>
-        /// Events whose delegates take no argument pass nothing. The rest pass an IVDKParam, whose
-        /// fields are listed on each delegate.
+        /// Events whose delegates take no argument pass nothing. The rest pass the arguments of their
+        /// _IIndigoScreenCtrlEvents method.
         /// </summary>
         event _IIndigoScreenCtrlEvents_BackupCompletedEventHandler BackupCompleted;
 

@@ -3,8 +3,6 @@ namespace IndigoScreenLib2
     /// <summary>
     /// ライブ切断するたびに発生するイベント
   /// </summary>
-    /// <param name="pParam">
-    /// intValue = ライブストリームID
-    /// </param>
-    public delegate void _IIndigoScreenCtrlEvents_LiveDisconnectedEventHandler(IndigoScreenLib.IVDKParam pParam);
+    [System.Runtime.InteropServices.ComVisible(false)]
+    public delegate void _IIndigoScreenCtrlEvents_LiveDisconnectedEventHandler([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string siteName, [System.Runtime.InteropServices.In] IndigoScreenLib2.iscDisconnect Reason, [System.Runtime.InteropServices.In] int ErrorCode);
 }

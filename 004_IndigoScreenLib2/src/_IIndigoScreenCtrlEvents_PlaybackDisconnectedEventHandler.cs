@@ -1,13 +1,8 @@
 namespace IndigoScreenLib2
 {
-    using System;
-
     /// <summary>
     /// 再生切断するたびに発生するイベント
   /// </summary>
-    /// <param name="pParam">
-    /// intValue = 再生ストリームID
-    /// paramDataB=VDKError/Object
-    /// </param>
-    public delegate void _IIndigoScreenCtrlEvents_PlaybackDisconnectedEventHandler(IndigoScreenLib.IVDKParam pParam);
+    [System.Runtime.InteropServices.ComVisible(false)]
+    public delegate void _IIndigoScreenCtrlEvents_PlaybackDisconnectedEventHandler([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string siteName, [System.Runtime.InteropServices.In] IndigoScreenLib2.iscDisconnect Reason, [System.Runtime.InteropServices.In] int ErrorCode);
 }

@@ -1,15 +1,9 @@
 namespace IndigoScreenLib2
 {
-    using IndigoScreenLib;
-
     /// <summary>
     /// 接続切断したときに発生するイベント
-    /// </summary>
-    /// <para>
     /// 設定待ち受け接続切断するたびに発生するイベント
-  /// </para>
-    /// <param name="pParam">
-    /// intValue=ローカルストリームID
-    /// </param>
-    public delegate void _IIndigoScreenCtrlEvents_SetupDisconnectedEventHandler(IVDKParam pParam);
+  /// </summary>
+    [System.Runtime.InteropServices.ComVisible(false)]
+    public delegate void _IIndigoScreenCtrlEvents_SetupDisconnectedEventHandler([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string siteName, [System.Runtime.InteropServices.In] IndigoScreenLib2.iscDisconnect Reason, [System.Runtime.InteropServices.In] int ErrorCode);
 }

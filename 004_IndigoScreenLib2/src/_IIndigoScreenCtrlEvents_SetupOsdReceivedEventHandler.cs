@@ -3,10 +3,6 @@ namespace IndigoScreenLib2
     /// <summary>
     /// OSD情報由来のデータを受信したときに発生するイベント
   /// </summary>
-    /// <param name="pParam">
-    /// intValue = 送信先リモートストリームID
-    /// intValueB = 受信サイズ
-    /// paramData = 受信データ
-    /// </param>
-    public delegate void _IIndigoScreenCtrlEvents_SetupOsdReceivedEventHandler(IndigoScreenLib.IVDKParam pParam);
+    [System.Runtime.InteropServices.ComVisible(false)]
+    public delegate void _IIndigoScreenCtrlEvents_SetupOsdReceivedEventHandler([System.Runtime.InteropServices.In] int OffsetX, [System.Runtime.InteropServices.In] int OffsetY, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] IStream Stream);
 }
