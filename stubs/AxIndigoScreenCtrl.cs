@@ -17,7 +17,7 @@ using IndigoScreenLib2;
 
 namespace AxIndigoScreenLib2
 {
-	public partial class AxIndigoScreenCtrl : Control
+	public partial class AxIndigoScreenCtrl : Control, System.ComponentModel.ISupportInitialize
 	{
 		const int TileCount = 64;
 		const int TickInterval = 200;
@@ -107,8 +107,19 @@ namespace AxIndigoScreenLib2
 		public void SetAlphaBlending(byte alpha) { AlphaBlending = alpha; }
 		public void InitWindow(bool overlay) { VideoOverlay = overlay; }
 
-		/// <summary>No native window here to post a message to.</summary>
-		public void PostWindowMessage(int msg, int wParam, int lParam) { }
+		/// <summary>AxHost defers creating the ActiveX object to EndInit; nothing to defer here.</summary>
+		public void BeginInit() { }
+		public void EndInit() { }
+
+		/// <summary>
+		/// No native window here to post a message to. As AxHost does, a call before the control
+		/// exists (its handle is created) throws InvalidActiveXStateException.
+		/// </summary>
+		public void PostWindowMessage(int msg, int wParam, int lParam)
+		{
+			if (!IsHandleCreated)
+				throw new AxHost.InvalidActiveXStateException("PostWindowMessage", AxHost.ActiveXInvokeKind.MethodInvoke);
+		}
 		/// <summary>No PTZ panel here.</summary>
 		public void HidePtz() { }
 		/// <summary>No native resources to release before closing.</summary>

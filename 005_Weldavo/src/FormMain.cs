@@ -1284,16 +1284,16 @@ namespace Weldavo
 		{
 			// Setup stores an index; indexes outside 0 to 8 fall back to the first date format.
 			switch (format) {
-				case 0: return IndigoScreenLib2.iscDateFormat.DATEFORMAT_YYYYMMDD_1;
-				case 1: return IndigoScreenLib2.iscDateFormat.DATEFORMAT_YYYYMMDD_2;
-				case 2: return IndigoScreenLib2.iscDateFormat.DATEFORMAT_MMDDYYYY;
-				case 3: return IndigoScreenLib2.iscDateFormat.DATEFORMAT_DDMMYYYY;
-				case 4: return IndigoScreenLib2.iscDateFormat.DATEFORMAT_YYYYMMDD_3;
-				case 5: return IndigoScreenLib2.iscDateFormat.DATEFORMAT_YYYYMMDD_4;
-				case 6: return IndigoScreenLib2.iscDateFormat.DATEFORMAT_MMDDYYYY_2;
-				case 7: return IndigoScreenLib2.iscDateFormat.DATEFORMAT_DDMMYYYY_2;
-				case 8: return IndigoScreenLib2.iscDateFormat.DATEFORMAT_YYYYMMDD_5;
-				default: return IndigoScreenLib2.iscDateFormat.DATEFORMAT_YYYYMMDD_1;
+				case 0: return IndigoScreenLib2.iscDateFormat.iscDateFormat_YYYY_MM_DD_HYPHEN;
+				case 1: return IndigoScreenLib2.iscDateFormat.iscDateFormat_YYYY_MM_DD_DOT;
+				case 2: return IndigoScreenLib2.iscDateFormat.iscDateFormat_YYYY_MM_DD_SLASH;
+				case 3: return IndigoScreenLib2.iscDateFormat.iscDateFormat_MM_DD_YYYY_HYPHEN;
+				case 4: return IndigoScreenLib2.iscDateFormat.iscDateFormat_MM_DD_YYYY_DOT;
+				case 5: return IndigoScreenLib2.iscDateFormat.iscDateFormat_MM_DD_YYYY_SLASH;
+				case 6: return IndigoScreenLib2.iscDateFormat.iscDateFormat_DD_MM_YYYY_HYPHEN;
+				case 7: return IndigoScreenLib2.iscDateFormat.iscDateFormat_DD_MM_YYYY_DOT;
+				case 8: return IndigoScreenLib2.iscDateFormat.iscDateFormat_DD_MM_YYYY_SLASH;
+				default: return IndigoScreenLib2.iscDateFormat.iscDateFormat_YYYY_MM_DD_HYPHEN;
 			}
 		}
 
@@ -1302,8 +1302,8 @@ namespace Weldavo
 			switch (format) {
 				// Index 0 is the 12-hour format, the same index that adds an AM/PM part to the
 				// time format elsewhere.
-				case 0: return IndigoScreenLib2.iscTimeFormat.TIMEFORMAT_12HOUR;
-				case 1: return IndigoScreenLib2.iscTimeFormat.TIMEFORMAT_24HOUR;
+				case 0: return IndigoScreenLib2.iscTimeFormat.iscTimeFormat_H12_MM_SS_AMPM;
+				case 1: return IndigoScreenLib2.iscTimeFormat.iscTimeFormat_H24_MM_SS;
 				default: return (IndigoScreenLib2.iscTimeFormat)4;
 			}
 		}
@@ -1557,26 +1557,26 @@ namespace Weldavo
 				for (j = start; j <= end; j++) {
 					switch (items[j].type) {
 						case Indigo.Controls.RecordingType.None:
-						case Indigo.Controls.RecordingType.PartialHistory:
+						case Indigo.Controls.RecordingType.Unselectable:
 							if (visible) {
-								items[j].type = Indigo.Controls.RecordingType.FullHistory;
+								items[j].type = Indigo.Controls.RecordingType.Selectable;
 								items[j].firstID = items[j].lastID = timeSlices[i].SectionID;
 						}
 							else {
-								items[j].type = Indigo.Controls.RecordingType.PartialHistory;
+								items[j].type = Indigo.Controls.RecordingType.Unselectable;
 							}
 
 							break;
 
-						// Slot states only move one way: None or PartialHistory becomes
-						// FullHistory once a slice covering a visible camera arrives; until then
-						// it stays PartialHistory. A second visible section in a FullHistory slot
-						// turns it into Recording and moves lastID while firstID keeps the first
+						// Slot states only move one way: None or Unselectable becomes
+						// Selectable once a slice covering a visible camera arrives; until then
+						// it stays Unselectable. A second visible section in a Selectable slot
+						// turns it into Overlapped and moves lastID while firstID keeps the first
 						// one, so firstID != lastID marks a slot that holds more than one section.
-						case Indigo.Controls.RecordingType.Recording:
-						case Indigo.Controls.RecordingType.FullHistory:
+						case Indigo.Controls.RecordingType.Overlapped:
+						case Indigo.Controls.RecordingType.Selectable:
 							if (visible &&  items[j].lastID != timeSlices[i].SectionID) {
-								items[j].type = Indigo.Controls.RecordingType.Recording;
+								items[j].type = Indigo.Controls.RecordingType.Overlapped;
 								items[j].lastID = timeSlices[i].SectionID;
 							}
 
@@ -1732,7 +1732,7 @@ namespace Weldavo
 				(_frmTimeTable.timeTable.CurrentMinutes >= 0 ? null : _frmPlayback.PlaybackButtons()));
 			enableLayout(true);
 
-			if (e.reason == IndigoScreenLib2.iscPlayStopReason.iscPlayStopReasonNoData)
+			if (e.reason == IndigoScreenLib2.iscPlayStopReason.iscPlayStopReasonNotFound)
 			{
 				AppBox.Show( this,
 					LanguageIdentifier.Instance.String("IDS_NOT_FOUND"), 
@@ -1740,7 +1740,7 @@ namespace Weldavo
 					MessageBoxIcon.Asterisk,
 					MessageBoxDefaultButton.Button1);
 			}
-			else if (e.reason == IndigoScreenLib2.iscPlayStopReason.iscPlayStopReasonConflict)
+			else if (e.reason == IndigoScreenLib2.iscPlayStopReason.iscPlayStopReasonOverwritten)
 			{
 				AppBox.Show( this,
 					LanguageIdentifier.Instance.String("IDS_DATA_HAS_BEEN_OVERWRITTEN"), 
@@ -1748,7 +1748,7 @@ namespace Weldavo
 					MessageBoxIcon.Asterisk,
 					MessageBoxDefaultButton.Button1);
 			}
-			else if (e.reason == IndigoScreenLib2.iscPlayStopReason.iscPlayStopReasonReadDataFailed)
+			else if (e.reason == IndigoScreenLib2.iscPlayStopReason.iscPlayStopReasonReadFail)
 			{
 				AppBox.Show( this,
 					LanguageIdentifier.Instance.String("IDS_DATA_READ_FAIL"), 
@@ -1862,25 +1862,25 @@ namespace Weldavo
 				int alarmType = 0;
 				switch (eventInfo.type)
 				{
-					case IndigoScreenLib2.iscEventType.iscEventTypeAbnormal:
-						alarmType = (int)Indigo.Controls.EventList.EventType.Abnormal;
+					case IndigoScreenLib2.iscEventType.iscEventTypeVideoLoss:
+						alarmType = (int)Indigo.Controls.EventList.EventType.VideoLoss;
 						break;
 
-					case IndigoScreenLib2.iscEventType.iscEventTypeAlarm:
-						alarmType = (int)Indigo.Controls.EventList.EventType.Alarm;
+					case IndigoScreenLib2.iscEventType.iscEventTypeSensor:
+						alarmType = (int)Indigo.Controls.EventList.EventType.Sensor;
 						break;
 
 					case IndigoScreenLib2.iscEventType.iscEventTypeMotion:
 						alarmType = (int)Indigo.Controls.EventList.EventType.Motion;
 						break;
 
-					case IndigoScreenLib2.iscEventType.iscEventTypeShockSensor:
-						alarmType = (int)Indigo.Controls.EventList.EventType.Shock;
+					case IndigoScreenLib2.iscEventType.iscEventTypePanic:
+						alarmType = (int)Indigo.Controls.EventList.EventType.Panic;
 						break;
-					case IndigoScreenLib2.iscEventType.iscEventTypeReport: 
-						alarmType = (int)Indigo.Controls.EventList.EventType.Report;
+					case IndigoScreenLib2.iscEventType.iscEventTypeTextIn: 
+						alarmType = (int)Indigo.Controls.EventList.EventType.TextIn;
 						break;
-					case IndigoScreenLib2.iscEventType.iscEventTypeCount:
+					case IndigoScreenLib2.iscEventType.iscEventTypeUnknown:
 						break;
 				}
 
@@ -1991,37 +1991,37 @@ namespace Weldavo
 			string mesg = lang.String("IDS_UPGRADE_FAILED") + "\n";
 
 			switch (e.reason) {
-				case IndigoScreenLib2.iscUpgradeFailReason.iscUpgradeFailReasonInvalidFile :
+				case IndigoScreenLib2.iscUpgradeFailReason.iscUpgradeInvalidPackage :
 					mesg += lang.String("IDS_UPGRADE_FAILED_INVALID_FILE");
 					break;
 
-				case IndigoScreenLib2.iscUpgradeFailReason.iscUpgradeFailReasonDownload :
+				case IndigoScreenLib2.iscUpgradeFailReason.iscUpgradeDownloadFailed :
 					mesg += lang.String("IDS_UPGRADE_FAILED_DOWNLOAD");
 					break;
 
-				case IndigoScreenLib2.iscUpgradeFailReason.iscUpgradeFailReasonMount :
+				case IndigoScreenLib2.iscUpgradeFailReason.iscUpgradeTmpMountFailed :
 					mesg += lang.String("IDS_UPGRADE_FAILED_MOUNT");
 					break;
 
-				case IndigoScreenLib2.iscUpgradeFailReason.iscUpgradeFailReasonPackageOpen :
+				case IndigoScreenLib2.iscUpgradeFailReason.iscUpgradePackageOpenFailed :
 					mesg += lang.String("IDS_UPGRADE_FAILED_PACKAGE_OPEN");
 					break;
 
-				case IndigoScreenLib2.iscUpgradeFailReason.iscUpgradeFailReasonPackageRead :
+				case IndigoScreenLib2.iscUpgradeFailReason.iscUpgradePackageReadFailed :
 					mesg += lang.String("IDS_UPGRADE_FAILED_PACKAGE_READ");
 					break;
 
-				case IndigoScreenLib2.iscUpgradeFailReason.iscUpgradeFailReasonPackageInstall :
+				case IndigoScreenLib2.iscUpgradeFailReason.iscUpgradePackageInstallFailed :
 					mesg += lang.String("IDS_UPGRADE_FAILED_PACKAGE_INSTALL");
 					break;
 
 				// Cancellation replaces the whole message instead of being appended to the failure
 				// header; an unlisted reason shows only the header line.
-				case IndigoScreenLib2.iscUpgradeFailReason.iscUpgradeFailReasonCancel :
+				case IndigoScreenLib2.iscUpgradeFailReason.iscUpgradeCancelled :
 					mesg = lang.String("IDS_UPGRADE_CANCELLED");
 					break;
 
-				case IndigoScreenLib2.iscUpgradeFailReason.iscUpgradeFailReasonAlreadyUpgrading :
+				case IndigoScreenLib2.iscUpgradeFailReason.iscUpgradingAlready :
 					mesg += lang.String("IDS_UPGRADE_FAILED_ALREADY_UPGRADING");
 					break;
 			}
@@ -2137,7 +2137,7 @@ namespace Weldavo
 				case PlayButtonID.Play:				
 					_playbackSpeed = 1;
 					_frmPlayback.EnableControls(false, _frmPlayback.rdoStop, _frmPlayback.rdoPlay, _frmPlayback.btnFastForward);
-					playbackPlay( IndigoScreenLib2.iscPlayType.iscPlayTypeNormal, from_to[0], from_to[1],
+					playbackPlay( IndigoScreenLib2.iscPlayType.iscPlayTypePlay, from_to[0], from_to[1],
 						IndigoScreenLib2.iscPlayDirection.iscPlayDirectionForward, 1 );
 					screenCtrl.ShowPlaybackSign(LanguageIdentifier.Instance.String("IDS_PLAY_B"), 700);
 					updateSaveButton(false);
@@ -2146,7 +2146,7 @@ namespace Weldavo
 				case PlayButtonID.Rewind:
 					_playbackSpeed = 1;
 					_frmPlayback.EnableControls(false, _frmPlayback.rdoStop, _frmPlayback.rdoRewind, _frmPlayback.btnFastBackward);
-					playbackPlay( IndigoScreenLib2.iscPlayType.iscPlayTypeNormal, from_to[0], from_to[1],
+					playbackPlay( IndigoScreenLib2.iscPlayType.iscPlayTypePlay, from_to[0], from_to[1],
 						IndigoScreenLib2.iscPlayDirection.iscPlayDirectionBackward, 1 );
 					screenCtrl.ShowPlaybackSign(LanguageIdentifier.Instance.String("IDS_REVERSE_PLAY_B"), 700);
 					updateSaveButton(false);
@@ -2243,7 +2243,7 @@ namespace Weldavo
 			updateSaveButton(false);
 
 			DateTime[] from_to = createInterval();
-			playbackPlay( IndigoScreenLib2.iscPlayType.iscPlayTypeFrame, from_to[0], from_to[1],
+			playbackPlay( IndigoScreenLib2.iscPlayType.iscPlayTypeStep, from_to[0], from_to[1],
 				IndigoScreenLib2.iscPlayDirection.iscPlayDirectionBackward, 1 );
 		}
 
@@ -2254,7 +2254,7 @@ namespace Weldavo
 			updateSaveButton(false);
 
 			DateTime[] from_to = createInterval();
-			playbackPlay( IndigoScreenLib2.iscPlayType.iscPlayTypeFrame, from_to[0], from_to[1],
+			playbackPlay( IndigoScreenLib2.iscPlayType.iscPlayTypeStep, from_to[0], from_to[1],
 				IndigoScreenLib2.iscPlayDirection.iscPlayDirectionForward, 1 );
 		}
 
@@ -2274,7 +2274,7 @@ namespace Weldavo
 			if( _playbackSpeed > MAX_PLAYBACK_SPEED ){
 				_playbackSpeed = 1;
 			}
-			playbackPlay( IndigoScreenLib2.iscPlayType.iscPlayTypeNormal, from_to[0], from_to[1],
+			playbackPlay( IndigoScreenLib2.iscPlayType.iscPlayTypePlay, from_to[0], from_to[1],
 				IndigoScreenLib2.iscPlayDirection.iscPlayDirectionBackward, _playbackSpeed );
 
 			LanguageIdentifier lang = LanguageIdentifier.Instance;
@@ -2302,7 +2302,7 @@ namespace Weldavo
 			if( _playbackSpeed > MAX_PLAYBACK_SPEED ){
 				_playbackSpeed = 1;
 			}
-			playbackPlay( IndigoScreenLib2.iscPlayType.iscPlayTypeNormal, from_to[0], from_to[1],
+			playbackPlay( IndigoScreenLib2.iscPlayType.iscPlayTypePlay, from_to[0], from_to[1],
 				IndigoScreenLib2.iscPlayDirection.iscPlayDirectionForward, _playbackSpeed );
 			_playbackPaused = false;
 
@@ -2388,35 +2388,35 @@ namespace Weldavo
 
 			switch (reason)
 			{
-				case IndigoScreenLib2.iscDisconnect.iscDisconnectNormal:
+				case IndigoScreenLib2.iscDisconnect.iscDisconnectUserRequest:
 					mesg += LanguageIdentifier.Instance.String("IDS_DISCONNECTED");
 					break;
 
-				case IndigoScreenLib2.iscDisconnect.iscDisconnectLostNetwork:
+				case IndigoScreenLib2.iscDisconnect.iscDisconnectNetworkDown:
 					mesg += LanguageIdentifier.Instance.String("IDS_NETWORK_DOWN");
 					break;
 
-				case IndigoScreenLib2.iscDisconnect.iscDisconnectUnreachableNetwork:
+				case IndigoScreenLib2.iscDisconnect.iscDisconnectNetworkUnreachable:
 					mesg += LanguageIdentifier.Instance.String("IDS_NETWORK_UNREACHABLE");
 					break;
 
-				case IndigoScreenLib2.iscDisconnect.iscDisconnectUnreachableSite:
+				case IndigoScreenLib2.iscDisconnect.iscDisconnectHostDown:
 					mesg += LanguageIdentifier.Instance.String("IDS_REMOTE_SITE_DOWN");
 					break;
 
-				case IndigoScreenLib2.iscDisconnect.iscDisconnectUnreachableHost:
+				case IndigoScreenLib2.iscDisconnect.iscDisconnectHostUnreachable:
 					mesg += LanguageIdentifier.Instance.String("IDS_REMOTE_SITE_UNREACHABLE");
 					break;
 
-				case IndigoScreenLib2.iscDisconnect.iscDisconnectUnknownSite:
+				case IndigoScreenLib2.iscDisconnect.iscDisconnectHostNotFound:
 					mesg += LanguageIdentifier.Instance.String("IDS_REMOTE_SITE_NOT_FOUND");
 					break;
 
-				case IndigoScreenLib2.iscDisconnect.iscDisconnectUnknownService:
+				case IndigoScreenLib2.iscDisconnect.iscDisconnectNoServerRunning:
 					mesg += LanguageIdentifier.Instance.String("IDS_NO_REMOTE_SITE_RUNNING");
 					break;
 
-				case IndigoScreenLib2.iscDisconnect.iscDisconnectConnectionReset:
+				case IndigoScreenLib2.iscDisconnect.iscDisconnectResetByPeer:
 					mesg += LanguageIdentifier.Instance.String("IDS_REMOTE_SITE_RESET_CONNECTION");
 					break;
 
@@ -2424,28 +2424,28 @@ namespace Weldavo
 					mesg += LanguageIdentifier.Instance.String("IDS_CONNECTION_TIMEOUT");
 					break;
 
-				case IndigoScreenLib2.iscDisconnect.iscDisconnectForced:
-				case IndigoScreenLib2.iscDisconnect.iscDisconnectReserved9:
+				case IndigoScreenLib2.iscDisconnect.iscDisconnectSessionClosed:
+				case IndigoScreenLib2.iscDisconnect.iscDisconnectSessionException:
 					mesg += LanguageIdentifier.Instance.String("IDS_DISCONNECTED");
 					break;
 
-				case IndigoScreenLib2.iscDisconnect.iscDisconnectNoResponse:
+				case IndigoScreenLib2.iscDisconnect.iscDisconnectSessionNoResponse:
 					mesg += LanguageIdentifier.Instance.String("IDS_REMOTE_SITE_NO_RESPONSE");
 					break;
 
 				// These reasons return without showing any message.
-				case IndigoScreenLib2.iscDisconnect.iscDisconnectAttemptance:
+				case IndigoScreenLib2.iscDisconnect.iscDisconnectNetworkChannelException:
 					// vsEMmsg.dll 에서 메시지 표시 없이 값만 넘어옴
 					// 표시되는 메시지와는 상관없음.
 					return;
 
-				case IndigoScreenLib2.iscDisconnect.iscDisconnectForceProtocol:
-				case IndigoScreenLib2.iscDisconnect.iscDisconnectForceHopingLimited:
-				case IndigoScreenLib2.iscDisconnect.iscDisconnectForceNoCommand:
+				case IndigoScreenLib2.iscDisconnect.iscDisconnectProtocolMismatch:
+				case IndigoScreenLib2.iscDisconnect.iscDisconnectProfileNotSupported:
+				case IndigoScreenLib2.iscDisconnect.iscDisconnectProductNotSupported:
 					mesg += LanguageIdentifier.Instance.String("IDS_PROTOCOL_NOT_SUPPORTED");
 					break;
 
-				case IndigoScreenLib2.iscDisconnect.iscDisconnectForceOem:
+				case IndigoScreenLib2.iscDisconnect.iscDisconnectOemNotSupported:
 					mesg += LanguageIdentifier.Instance.String("IDS_OEM_NOT_SUPPORTED");
 					break;
 
@@ -2453,7 +2453,7 @@ namespace Weldavo
 					mesg += LanguageIdentifier.Instance.String("IDS_LOGIN_FAILED");
 					break;
 
-				case IndigoScreenLib2.iscDisconnect.iscDisconnectInvalidUser:
+				case IndigoScreenLib2.iscDisconnect.iscDisconnectUnknownUser:
 					mesg += LanguageIdentifier.Instance.String("IDS_UNKNOWN_USER");
 					break;
 
@@ -2465,39 +2465,39 @@ namespace Weldavo
 					mesg += LanguageIdentifier.Instance.String("IDS_PERMISSION_DENIED");
 					break;
 
-				case IndigoScreenLib2.iscDisconnect.iscDisconnectAddressChanged:
+				case IndigoScreenLib2.iscDisconnect.iscDisconnectNetworkAddressChanged:
 					mesg += LanguageIdentifier.Instance.String("IDS_NETWORK_ADDRESS_CHANGED");
 					break;
 
-				case IndigoScreenLib2.iscDisconnect.iscDisconnectPortChanged:
+				case IndigoScreenLib2.iscDisconnect.iscDisconnectNetworkPortChanged:
 					mesg += LanguageIdentifier.Instance.String("IDS_NETWORK_PORT_CHANGED");
 					break;
 
-				case IndigoScreenLib2.iscDisconnect.iscDisconnectReboot:
+				case IndigoScreenLib2.iscDisconnect.iscDisconnectSystemReboot:
 					mesg += LanguageIdentifier.Instance.String("IDS_REMOTE_SITE_REBOOTING");
 					break;
 
-				case IndigoScreenLib2.iscDisconnect.iscDisconnectShutdown:
+				case IndigoScreenLib2.iscDisconnect.iscDisconnectSystemShutdown:
 					mesg += LanguageIdentifier.Instance.String("IDS_REMOTE_SITE_SHUTDOWN");
 					break;
 
-				case IndigoScreenLib2.iscDisconnect.iscDisconnectDataFormatted:
+				case IndigoScreenLib2.iscDisconnect.iscDisconnectStorageFormatted:
 					mesg += LanguageIdentifier.Instance.String("IDS_STORAGE_FORMMATED");
 					break;
 
-				case IndigoScreenLib2.iscDisconnect.iscDisconnectForceOverflow:
+				case IndigoScreenLib2.iscDisconnect.iscDisconnectChannelFull:
 					// For DirectCTap
 					// Channel 초과
 					mesg += LanguageIdentifier.Instance.String("IDS_REMOTE_SITE_CHANNEL_FULL");
 					break;
 
-				case IndigoScreenLib2.iscDisconnect.iscDisconnectReadDataFailed:
+				case IndigoScreenLib2.iscDisconnect.iscDisconnectMediaReadFail:
 					mesg += LanguageIdentifier.Instance.String("IDS_DATA_READ_FAIL");
 					break;
 
 				// DirectCTap에서 offline message가 addRef를 두번할경우 addComment으로 온다
 				case IndigoScreenLib2.iscDisconnect.iscDisconnectUnknown:
-				case IndigoScreenLib2.iscDisconnect.iscDisconnectAddComment:
+				case IndigoScreenLib2.iscDisconnect.iscDisconnectNoConnectingChannel:
 					return;
 
 				default:
@@ -2896,15 +2896,4 @@ namespace Weldavo
 			}
 		}
 	}
-
-	/// <summary>
-	/// Values are used as indexes into the playback form's play button group (Rewind 0, Play 1,
-	/// Stop 2), so the order must match that group's buttons.
-	/// </summary>
-	enum PlayButtonID {
-		Rewind,
-		Play,
-		Stop,
-		Count
-	};
 }

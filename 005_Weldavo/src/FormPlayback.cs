@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Drawing.Drawing2D;
-using Indigo.Util;
 
 namespace Weldavo
 {
@@ -184,7 +183,7 @@ namespace Weldavo
         /// rdoTimeSearch. Null exceptions give every control the same state. Only direct children
         /// of this form are visited.
         /// </summary>
-        public void EnableControls(bool enable, Control[] exceptions)
+        public void EnableControls(bool enable, params Control[] exceptions)
         {
             bool exceptable = false;
 

@@ -41,6 +41,8 @@ namespace Weldavo
         {
             _database.Close();
             _database.Dispose();
+            // Disposed once: the finalizer would close the disposed connection again.
+            GC.SuppressFinalize(this);
         }
         //----------------------------------------------------------------------
         public int findInt32(string key)
@@ -51,7 +53,7 @@ namespace Weldavo
                 command.Parameters.AddWithValue("@key", key);
                 using (SQLiteDataReader reader = command.ExecuteReader())
                 {
-                    if (reader.IsDBNull(0))
+                    if (!reader.Read() || reader.IsDBNull(0))
                     {
                         throw new SQLiteException("DbNull");
                     }
@@ -73,7 +75,7 @@ namespace Weldavo
                 command.Parameters.AddWithValue("@key", key);
                 using (SQLiteDataReader reader = command.ExecuteReader())
                 {
-                    if (reader.IsDBNull(0))
+                    if (!reader.Read() || reader.IsDBNull(0))
                     {
                         throw new SQLiteException("DbNull");
                     }
@@ -93,7 +95,7 @@ namespace Weldavo
                 command.Parameters.AddWithValue("@key", key);
                 using (SQLiteDataReader reader = command.ExecuteReader())
                 {
-                    if (reader.IsDBNull(0))
+                    if (!reader.Read() || reader.IsDBNull(0))
                     {
                         throw new SQLiteException("DbNull");
                     }
@@ -115,13 +117,12 @@ namespace Weldavo
                 command.Parameters.AddWithValue("@key", key);
                 using (SQLiteDataReader reader = command.ExecuteReader())
                 {
-                    if (reader.IsDBNull(0))
+                    if (!reader.Read() || reader.IsDBNull(0))
                     {
                         throw new SQLiteException("DbNull");
                     }
                     else
                     {
-                        reader.Read();
                         // 取得したBLOBからbyte列を生成
                         long l = reader.GetBytes(0, 0, null, 0, 0);
                         byte[] b = new byte[l];
@@ -281,6 +282,7 @@ namespace Weldavo
                     "SELECT value FROM setup WHERE key='{0}'", SetupKey.Magic);
                 using (SQLiteDataReader reader = command.ExecuteReader())
                 {
+                    reader.Read();
                     int magic = Convert.ToInt32(reader[0]);
                 }
 
@@ -288,6 +290,7 @@ namespace Weldavo
                     "SELECT value FROM setup WHERE key='{0}'", SetupKey.Version);
                 using (SQLiteDataReader reader = command.ExecuteReader())
                 {
+                    reader.Read();
                     string ver = Convert.ToString(reader[0]);
                 }
 

@@ -567,7 +567,7 @@ namespace Weldavo
 				// Section play is a jump. Its JumpComplete stop triggers the actual audio/video
 				// playback in PlaybackPlayStopped.
 				_requestJumpTo = true;
-				_main.Play(iscPlayType.iscPlayTypeSection, fromTime.Value, toTime.Value, iscPlayDirection.iscDirectionForward, sections[0]);
+				_main.Play(iscPlayType.iscPlayTypeJump, fromTime.Value, toTime.Value, iscPlayDirection.iscPlayDirectionForward, sections[0]);
 				startButton.Enabled = true;
 				return;
 			}
@@ -585,7 +585,7 @@ namespace Weldavo
 			if (dialog.ShowDialog() == DialogResult.OK && dialog.SelectedID != 0)
 			{
 				_requestJumpTo = true;
-				_main.Play(iscPlayType.iscPlayTypeSection, fromTime.Value, toTime.Value, iscPlayDirection.iscDirectionForward, dialog.SelectedID);
+				_main.Play(iscPlayType.iscPlayTypeJump, fromTime.Value, toTime.Value, iscPlayDirection.iscPlayDirectionForward, dialog.SelectedID);
 				startButton.Enabled = true;
 			}
 			else
@@ -626,18 +626,18 @@ namespace Weldavo
 				return;
 			}
 
-			if (_requestJumpTo && reason == iscPlayStopReason.iscPlayStopReasonJumpComplete)
+			if (_requestJumpTo && reason == iscPlayStopReason.iscPlayStopReasonEndofRequest)
 			{
 				System.Console.WriteLine("request play");
 				_requestJumpTo = false;
 				if (audioCheck.Checked)
-					_main.Play(iscPlayType.iscPlayTypeAudioVideo, fromTime.Value, toTime.Value, iscPlayDirection.iscDirectionForward, 1);
+					_main.Play(iscPlayType.iscPlayTypePlayWithAudio, fromTime.Value, toTime.Value, iscPlayDirection.iscPlayDirectionForward, 1);
 				else
-					_main.Play(iscPlayType.iscPlayTypeVideo, fromTime.Value, toTime.Value, iscPlayDirection.iscDirectionForward, 1);
+					_main.Play(iscPlayType.iscPlayTypePlay, fromTime.Value, toTime.Value, iscPlayDirection.iscPlayDirectionForward, 1);
 				return;
 			}
 			
-			if (_requestJumpTo && reason == iscPlayStopReason.iscPlayStopReasonJumpFail)
+			if (_requestJumpTo && reason == iscPlayStopReason.iscPlayStopReasonNotFound)
 			{
 				_main.PlaybackInterval(); // return to live view
 				filenameTextBox.Text = "";
@@ -646,7 +646,7 @@ namespace Weldavo
 			}
 
 			// Both cancel reasons finish the same way.
-			if (reason == iscPlayStopReason.iscPlayStopReasonCancelAVI || reason == iscPlayStopReason.iscPlayStopReasonCancelAVIDone)
+			if (reason == iscPlayStopReason.iscPlayStopReasonCancelAVI || reason == iscPlayStopReason.iscPlayStopReasonCancelAVI)
 			{
 				CancelAVICompleted();
 				return;

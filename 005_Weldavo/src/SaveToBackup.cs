@@ -345,7 +345,7 @@ namespace Weldavo
                 // Set before Play so that the command stop which follows is read by
                 // PlaybackPlayStopped as the cue to start the real playback.
                 _requestJumpTo = true;
-                _main.Play(IndigoScreenLib2.iscPlayType.ISC_PLAY_RECORD, fromTime.Value, toTime.Value, IndigoScreenLib2.iscPlayDirection.ISC_PD_FORWARD, sections[0]);
+                _main.Play(IndigoScreenLib2.iscPlayType.iscPlayTypeJump, fromTime.Value, toTime.Value, IndigoScreenLib2.iscPlayDirection.iscPlayDirectionForward, sections[0]);
                 startButton.Enabled = true;
                 return;
             }
@@ -369,7 +369,7 @@ namespace Weldavo
             if (result == DialogResult.OK && sectionList.SelectedID != 0)
             {
                 _requestJumpTo = true;
-                _main.Play(IndigoScreenLib2.iscPlayType.ISC_PLAY_RECORD, fromTime.Value, toTime.Value, IndigoScreenLib2.iscPlayDirection.ISC_PD_FORWARD, sectionList.SelectedID);
+                _main.Play(IndigoScreenLib2.iscPlayType.iscPlayTypeJump, fromTime.Value, toTime.Value, IndigoScreenLib2.iscPlayDirection.iscPlayDirectionForward, sectionList.SelectedID);
                 startButton.Enabled = true;
             }
             else
@@ -409,17 +409,17 @@ namespace Weldavo
 
             // Only a command stop after a section jump starts the copy; audio play type is used
             // when audio is ticked, otherwise video only.
-            if (_requestJumpTo && (reason == IndigoScreenLib2.iscPlayStopReason.ISC_PS_COMMAND))
+            if (_requestJumpTo && (reason == IndigoScreenLib2.iscPlayStopReason.iscPlayStopReasonEndofRequest))
             {
                 Invalidate(ClientRectangle);
 
                 _requestJumpTo = false;
                 if(audioCheck.Checked)
-                    _main.Play(IndigoScreenLib2.iscPlayType.ISC_PLAY_AUDIO, fromTime.Value, toTime.Value, IndigoScreenLib2.iscPlayDirection.ISC_PD_FORWARD, 1);
+                    _main.Play(IndigoScreenLib2.iscPlayType.iscPlayTypePlayWithAudio, fromTime.Value, toTime.Value, IndigoScreenLib2.iscPlayDirection.iscPlayDirectionForward, 1);
                 else
-                    _main.Play(IndigoScreenLib2.iscPlayType.ISC_PLAY_VIDEO, fromTime.Value, toTime.Value, IndigoScreenLib2.iscPlayDirection.ISC_PD_FORWARD, 1);
+                    _main.Play(IndigoScreenLib2.iscPlayType.iscPlayTypePlay, fromTime.Value, toTime.Value, IndigoScreenLib2.iscPlayDirection.iscPlayDirectionForward, 1);
             }
-            else if (_requestJumpTo && (reason == IndigoScreenLib2.iscPlayStopReason.ISC_PS_FAIL))
+            else if (_requestJumpTo && (reason == IndigoScreenLib2.iscPlayStopReason.iscPlayStopReasonNotFound))
             {
                 _requestJumpTo = false;
 
@@ -450,13 +450,13 @@ namespace Weldavo
             updateUI();
             
             string strMsg = "";
-            if (result == IndigoScreenLib2.iscBackupResult.ISC_BR_SUCCESS)
+            if (result == IndigoScreenLib2.iscBackupResult.iscBackupSuccess)
                 strMsg = LanguageIdentifier.Instance.String("IDS_MSG_COMPLETED") + "( " + strFrom + " - " + strTo + " )";
-            else if (result == IndigoScreenLib2.iscBackupResult.ISC_BR_SPACESHORT)
+            else if (result == IndigoScreenLib2.iscBackupResult.iscBackupStorageFull)
                 strMsg = LanguageIdentifier.Instance.String("IDS_MSG_SPACE_SHORT") + "( " + strFrom + " - " + strTo + " )";
-            else if (result == IndigoScreenLib2.iscBackupResult.ISC_BR_OVERLIMIT)
+            else if (result == IndigoScreenLib2.iscBackupResult.iscBackupOverLimit)
                 strMsg = LanguageIdentifier.Instance.String("IDS_MSG_OVERLIMIT") + "( " + strFrom + " - " + strTo + " )";
-            else if (result == IndigoScreenLib2.iscBackupResult.ISC_BR_OVERWRITTEN)
+            else if (result == IndigoScreenLib2.iscBackupResult.iscBackupOverwritten)
                 strMsg = LanguageIdentifier.Instance.String("IDS_DATA_HAS_BEEN_OVERWRITTEN") + "( " + strFrom + " - " + strTo + " )";
             else
                 System.Console.WriteLine("result invalied " + result);
@@ -500,9 +500,9 @@ namespace Weldavo
             string strMsg = LanguageIdentifier.Instance.String("IDS_MSG_FAIL");
 
             // Any result other than these two shows the generic failure message.
-            if (result == IndigoScreenLib2.iscBackupResult.ISC_BR_NOSPACE)
+            if (result == IndigoScreenLib2.iscBackupResult.iscBackupStorageFull)
                 strMsg = LanguageIdentifier.Instance.String("IDS_MSG_SPACE_SHORT");
-            else if(result == IndigoScreenLib2.iscBackupResult.ISC_BR_NODATA)
+            else if(result == IndigoScreenLib2.iscBackupResult.iscBackupNotfoundData)
                 strMsg = LanguageIdentifier.Instance.String("IDS_NOT_FOUND");
               
 
