@@ -6,5 +6,5 @@ cd "$(dirname "$0")"
 if [ -z "${DISPLAY:-}" ]; then exec xvfb-run -a -s "-screen 0 1280x1024x24" bash "$0" "$@"; fi
 dotnet build Weldavo.slnx -nologo -v quiet
 export MONO_IOMAP=all
-mono "${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
+mono --debug tests/bin/Debug/xunit.console.exe \
 	tests/bin/Debug/Weldavo.Tests.dll -parallel none "$@"

@@ -20,7 +20,7 @@ namespace Weldavo
 			StoragePage
 		}
 
-		private System.Windows.Forms.TabControl tabControl;
+		internal System.Windows.Forms.TabControl tabControl;
 		private System.Windows.Forms.TabPage sitePage;
 		private System.Windows.Forms.TabPage favoritePage;
 		private System.Windows.Forms.TabPage backupPage;

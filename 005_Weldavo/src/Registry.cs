@@ -30,19 +30,12 @@ namespace Weldavo
             }
         }
         //----------------------------------------------------------------------
-        ~Registry()
-        {
-            Dispose();
-        }
-        //----------------------------------------------------------------------
         /// Dispose (mandatory)
         //----------------------------------------------------------------------
         public void Dispose()
         {
             _database.Close();
             _database.Dispose();
-            // Disposed once: the finalizer would close the disposed connection again.
-            GC.SuppressFinalize(this);
         }
         //----------------------------------------------------------------------
         public int findInt32(string key)
