@@ -1,6 +1,7 @@
 using System;
+using System.Diagnostics;
+using System.IO;
 using System.Runtime.CompilerServices;
-using System.Threading;
 using System.Windows.Forms;
 
 [assembly: InternalsVisibleTo("Weldavo.Tests")]
@@ -26,29 +27,51 @@ namespace Weldavo
 		[STAThread]
 		static void Main(string[] argv)
 		{
-			bool firstInstance;
-			using (Mutex running = new Mutex(true, "Weldavo.FormMain", out firstInstance))
+			// The running instance leaves its process id beside the program.
+			string instanceFile = Path.Combine(Application.StartupPath, "Weldavo.pid");
+			if (!Setup.Instance.findBool(SetupKey.AllowMultipleInstances, SetupDefault.AllowMultipleInstances)
+				&& otherInstanceRuns(instanceFile))
 			{
-				if (!firstInstance && !Setup.Instance.findBool(SetupKey.AllowMultipleInstances, SetupDefault.AllowMultipleInstances))
-				{
-					return;
-				}
+				return;
+			}
+			File.WriteAllText(instanceFile, Process.GetCurrentProcess().Id.ToString());
 
-				Application.EnableVisualStyles();
-				FormMain form;
-				if (argv.Length == 0)
-				{
-					form = new FormMain();
-				}
-				else if (argv.Length == 1)
-				{
-					form = new FormMain(argv[0]);
-				}
-				else
-				{
-					form = new FormMain(argv);
-				}
-				Application.Run(form);
+			Application.EnableVisualStyles();
+			FormMain form;
+			if (argv.Length == 0)
+			{
+				form = new FormMain();
+			}
+			else if (argv.Length == 1)
+			{
+				form = new FormMain(argv[0]);
+			}
+			else
+			{
+				form = new FormMain(argv);
+			}
+			Application.Run(form);
+		}
+
+		/// <summary>
+		/// True when the process whose id the file holds is still running.
+		/// </summary>
+		private static bool otherInstanceRuns(string instanceFile)
+		{
+			int id;
+			if (!File.Exists(instanceFile) || !int.TryParse(File.ReadAllText(instanceFile).Trim(), out id)
+				|| id == Process.GetCurrentProcess().Id)
+			{
+				return false;
+			}
+			try
+			{
+				return !Process.GetProcessById(id).HasExited;
+			}
+			catch (ArgumentException)
+			{
+				// No process has that id any more.
+				return false;
 			}
 		}
 	}
