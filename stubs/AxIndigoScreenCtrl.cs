@@ -379,27 +379,32 @@ namespace AxIndigoScreenLib2
 				bool first = true;
 				foreach (Tile t in _tiles)
 					first &= !t.Connected;
+				// Every tile's outcome is settled before any event, as the handlers ask the
+				// tiles' state.
 				List<string> refused = new List<string>();
+				List<iscDisconnect> reasons = new List<iscDisconnect>();
+				bool connected = false;
 				foreach (Tile tile in _tiles)
 				{
 					if (!tile.Connecting)
 						continue;
 					tile.Connecting = false;
 					iscDisconnect reason;
-					if (open(tile.Address, 0, tile.User, tile.Password, out reason) != null)
-					{
-						tile.Connected = true;
-						if (first)
-							_events.LiveConnected();
-						first = false;
-					}
-					else if (!refused.Contains(tile.Name))
+					DvrSite site = open(tile.Address, 0, tile.User, tile.Password, out reason);
+					// A camera the site does not have is left unconnected.
+					tile.Connected = site != null && tile.SiteCamera < site.Cameras;
+					connected |= tile.Connected;
+					if (site == null && !refused.Contains(tile.Name))
 					{
 						refused.Add(tile.Name);
-						_events.LiveDisconnected(tile.Name, reason, 0);
+						reasons.Add(reason);
 					}
 				}
 				Invalidate();
+				if (connected && first)
+					_events.LiveConnected();
+				for (int i = 0; i < refused.Count; i++)
+					_events.LiveDisconnected(refused[i], reasons[i], 0);
 			});
 		}
 

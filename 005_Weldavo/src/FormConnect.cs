@@ -29,9 +29,15 @@ namespace Weldavo
 		private System.Windows.Forms.ColumnHeader siteNameColumn;
 		private System.Windows.Forms.ColumnHeader siteAddressColumn;
 		private System.Windows.Forms.ColumnHeader siteDescriptionColumn;
+		private System.Windows.Forms.Button addSiteButton;
+		private System.Windows.Forms.Button editSiteButton;
+		private System.Windows.Forms.Button deleteSiteButton;
 		internal System.Windows.Forms.ListView favoriteListView;
 		private System.Windows.Forms.ColumnHeader favoriteNameColumn;
 		private System.Windows.Forms.ColumnHeader favoriteDescriptionColumn;
+		private System.Windows.Forms.Button addFavoriteButton;
+		private System.Windows.Forms.Button editFavoriteButton;
+		private System.Windows.Forms.Button deleteFavoriteButton;
 		private System.Windows.Forms.Label backupFileLabel;
 		internal System.Windows.Forms.TextBox backupFileTextBox;
 		private System.Windows.Forms.Button browseButton;
@@ -59,10 +65,16 @@ namespace Weldavo
 			siteNameColumn = new System.Windows.Forms.ColumnHeader();
 			siteAddressColumn = new System.Windows.Forms.ColumnHeader();
 			siteDescriptionColumn = new System.Windows.Forms.ColumnHeader();
+			addSiteButton = new System.Windows.Forms.Button();
+			editSiteButton = new System.Windows.Forms.Button();
+			deleteSiteButton = new System.Windows.Forms.Button();
 			favoritePage = new System.Windows.Forms.TabPage();
 			favoriteListView = new System.Windows.Forms.ListView();
 			favoriteNameColumn = new System.Windows.Forms.ColumnHeader();
 			favoriteDescriptionColumn = new System.Windows.Forms.ColumnHeader();
+			addFavoriteButton = new System.Windows.Forms.Button();
+			editFavoriteButton = new System.Windows.Forms.Button();
+			deleteFavoriteButton = new System.Windows.Forms.Button();
 			backupPage = new System.Windows.Forms.TabPage();
 			backupFileLabel = new System.Windows.Forms.Label();
 			backupFileTextBox = new System.Windows.Forms.TextBox();
@@ -95,6 +107,9 @@ namespace Weldavo
 			// sitePage
 			// 
 			sitePage.Controls.Add(siteListView);
+			sitePage.Controls.Add(addSiteButton);
+			sitePage.Controls.Add(editSiteButton);
+			sitePage.Controls.Add(deleteSiteButton);
 			sitePage.Location = new System.Drawing.Point(4, 22);
 			sitePage.Name = "sitePage";
 			sitePage.Padding = new System.Windows.Forms.Padding(3);
@@ -110,7 +125,7 @@ namespace Weldavo
 			siteListView.Location = new System.Drawing.Point(6, 6);
 			siteListView.MultiSelect = false;
 			siteListView.Name = "siteListView";
-			siteListView.Size = new System.Drawing.Size(436, 254);
+			siteListView.Size = new System.Drawing.Size(436, 220);
 			siteListView.TabIndex = 0;
 			siteListView.View = System.Windows.Forms.View.Details;
 			siteListView.SelectedIndexChanged += new System.EventHandler(this.selectionChanged);
@@ -131,9 +146,39 @@ namespace Weldavo
 			siteDescriptionColumn.Text = "Description";
 			siteDescriptionColumn.Width = 160;
 			// 
+			// addSiteButton
+			// 
+			addSiteButton.Location = new System.Drawing.Point(6, 234);
+			addSiteButton.Name = "addSiteButton";
+			addSiteButton.Size = new System.Drawing.Size(90, 25);
+			addSiteButton.TabIndex = 1;
+			addSiteButton.Text = "Add";
+			addSiteButton.Click += new System.EventHandler(this.addSiteButton_Click);
+			// 
+			// editSiteButton
+			// 
+			editSiteButton.Location = new System.Drawing.Point(102, 234);
+			editSiteButton.Name = "editSiteButton";
+			editSiteButton.Size = new System.Drawing.Size(90, 25);
+			editSiteButton.TabIndex = 2;
+			editSiteButton.Text = "Edit";
+			editSiteButton.Click += new System.EventHandler(this.editSiteButton_Click);
+			// 
+			// deleteSiteButton
+			// 
+			deleteSiteButton.Location = new System.Drawing.Point(198, 234);
+			deleteSiteButton.Name = "deleteSiteButton";
+			deleteSiteButton.Size = new System.Drawing.Size(90, 25);
+			deleteSiteButton.TabIndex = 3;
+			deleteSiteButton.Text = "Delete";
+			deleteSiteButton.Click += new System.EventHandler(this.deleteSiteButton_Click);
+			// 
 			// favoritePage
 			// 
 			favoritePage.Controls.Add(favoriteListView);
+			favoritePage.Controls.Add(addFavoriteButton);
+			favoritePage.Controls.Add(editFavoriteButton);
+			favoritePage.Controls.Add(deleteFavoriteButton);
 			favoritePage.Location = new System.Drawing.Point(4, 22);
 			favoritePage.Name = "favoritePage";
 			favoritePage.Padding = new System.Windows.Forms.Padding(3);
@@ -149,7 +194,7 @@ namespace Weldavo
 			favoriteListView.Location = new System.Drawing.Point(6, 6);
 			favoriteListView.MultiSelect = false;
 			favoriteListView.Name = "favoriteListView";
-			favoriteListView.Size = new System.Drawing.Size(436, 254);
+			favoriteListView.Size = new System.Drawing.Size(436, 220);
 			favoriteListView.TabIndex = 0;
 			favoriteListView.View = System.Windows.Forms.View.Details;
 			favoriteListView.SelectedIndexChanged += new System.EventHandler(this.selectionChanged);
@@ -164,6 +209,33 @@ namespace Weldavo
 			// 
 			favoriteDescriptionColumn.Text = "Description";
 			favoriteDescriptionColumn.Width = 250;
+			// 
+			// addFavoriteButton
+			// 
+			addFavoriteButton.Location = new System.Drawing.Point(6, 234);
+			addFavoriteButton.Name = "addFavoriteButton";
+			addFavoriteButton.Size = new System.Drawing.Size(90, 25);
+			addFavoriteButton.TabIndex = 1;
+			addFavoriteButton.Text = "Add";
+			addFavoriteButton.Click += new System.EventHandler(this.addFavoriteButton_Click);
+			// 
+			// editFavoriteButton
+			// 
+			editFavoriteButton.Location = new System.Drawing.Point(102, 234);
+			editFavoriteButton.Name = "editFavoriteButton";
+			editFavoriteButton.Size = new System.Drawing.Size(90, 25);
+			editFavoriteButton.TabIndex = 2;
+			editFavoriteButton.Text = "Edit";
+			editFavoriteButton.Click += new System.EventHandler(this.editFavoriteButton_Click);
+			// 
+			// deleteFavoriteButton
+			// 
+			deleteFavoriteButton.Location = new System.Drawing.Point(198, 234);
+			deleteFavoriteButton.Name = "deleteFavoriteButton";
+			deleteFavoriteButton.Size = new System.Drawing.Size(90, 25);
+			deleteFavoriteButton.TabIndex = 3;
+			deleteFavoriteButton.Text = "Delete";
+			deleteFavoriteButton.Click += new System.EventHandler(this.deleteFavoriteButton_Click);
 			// 
 			// backupPage
 			// 
@@ -336,6 +408,10 @@ namespace Weldavo
 		private void updateOkButton()
 		{
 			okButton.Enabled = tabControl.SelectedTab != null && hasSelection(frontPage);
+			addSiteButton.Enabled = _sites.Length < AppConstants.MaxSiteCount;
+			editSiteButton.Enabled = deleteSiteButton.Enabled = hasSelection(Page.SitePage);
+			addFavoriteButton.Enabled = _favorites.Length < AppConstants.MaxFavoriteCount;
+			editFavoriteButton.Enabled = deleteFavoriteButton.Enabled = hasSelection(Page.FavoritePage);
 		}
 
 		private void selectionChanged(object sender, System.EventArgs e)
@@ -395,6 +471,9 @@ namespace Weldavo
 			siteDescriptionColumn.Text = favoriteDescriptionColumn.Text = identifier.String("IDS_DESCRIPTION");
 			backupFileLabel.Text = identifier.String("IDS_BACKUP_FILE");
 			browseButton.Text = identifier.String("IDS_BROWSE");
+			addSiteButton.Text = addFavoriteButton.Text = identifier.String("IDS_ADD");
+			editSiteButton.Text = editFavoriteButton.Text = identifier.String("IDS_EDIT");
+			deleteSiteButton.Text = deleteFavoriteButton.Text = identifier.String("IDS_DELETE");
 			reloadButton.Text = identifier.String("IDS_RELOAD");
 			okButton.Text = identifier.String("IDS_OK");
 			cancelButton.Text = identifier.String("IDS_CANCEL");
@@ -447,6 +526,148 @@ namespace Weldavo
 				favoriteListView.Items.Add(new ListViewItem(new string[] { favorite.Name, favorite.Description }));
 			}
 			updateOkButton();
+		}
+
+		/// <summary>
+		/// Writes the sites as Setup.setSiteDefaults lays them out: the count, then entries 0 to
+		/// count - 1.
+		/// </summary>
+		private void storeSites(Site[] sites)
+		{
+			Setup setup = Setup.Instance;
+			setup.beginUpdate();
+			setup.updateInt32(SetupKey.SiteCount, sites.Length);
+			for (int i = 0; i < sites.Length; i++)
+			{
+				Site site = sites[i];
+				setup.updateBLOB(SetupKey.SiteGuid, i, site.Guid.ToByteArray());
+				setup.updateString(SetupKey.SiteName, i, site.Name);
+				setup.updateString(SetupKey.SiteAddress, i, site.Address);
+				setup.updateString(SetupKey.SiteDescription, i, site.Description);
+				setup.updateInt32(SetupKey.SiteLivePort, i, (int)site.LivePort);
+				setup.updateInt32(SetupKey.SitePlaybackPort, i, (int)site.PlaybackPort);
+				setup.updateInt32(SetupKey.SiteSetupPort, i, (int)site.SetupPort);
+				setup.updateString(SetupKey.SiteUserName, i, site.UserName);
+				setup.updateString(SetupKey.SitePassword, i, site.Password);
+				setup.updateBool(SetupKey.SiteAutoLogin, i, site.AutoLogin);
+				setup.updateInt32(SetupKey.SiteLayout, i, site.Layout);
+			}
+			setup.endUpdate();
+			loadSettings();
+		}
+
+		/// <summary>
+		/// Writes the favorites as Setup.setFavoriteDefaults lays them out, with 16 bytes of site
+		/// guid and one byte of site camera for each tile.
+		/// </summary>
+		private void storeFavorites(Favorite[] favorites)
+		{
+			Setup setup = Setup.Instance;
+			setup.beginUpdate();
+			setup.updateInt32(SetupKey.FavoriteCount, favorites.Length);
+			for (int i = 0; i < favorites.Length; i++)
+			{
+				Favorite favorite = favorites[i];
+				setup.updateBLOB(SetupKey.FavoriteGuid, i, favorite.Guid.ToByteArray());
+				setup.updateString(SetupKey.FavoriteName, i, favorite.Name);
+				setup.updateString(SetupKey.FavoriteDescription, i, favorite.Description);
+				byte[] guids = new byte[16 * AppConstants.MaxCameraCount];
+				byte[] cameras = new byte[AppConstants.MaxCameraCount];
+				for (int camera = 0; camera < AppConstants.MaxCameraCount; camera++)
+				{
+					Buffer.BlockCopy(favorite.GetSiteGuid(camera).ToByteArray(), 0, guids, camera * 16, 16);
+					cameras[camera] = (byte)favorite.GetSiteCamera(camera);
+				}
+				setup.updateBLOB(SetupKey.FavoriteSiteGuids, i, guids);
+				setup.updateBLOB(SetupKey.FavoriteSiteCameras, i, cameras);
+			}
+			setup.endUpdate();
+			loadSettings();
+		}
+
+		internal void addSite(Site site)
+		{
+			Site[] sites = new Site[_sites.Length + 1];
+			_sites.CopyTo(sites, 0);
+			sites[_sites.Length] = site;
+			storeSites(sites);
+		}
+
+		/// <summary>Later sites move down one entry. Favorites keep the site's guid.</summary>
+		internal void deleteSite(int index)
+		{
+			Site[] sites = new Site[_sites.Length - 1];
+			Array.Copy(_sites, 0, sites, 0, index);
+			Array.Copy(_sites, index + 1, sites, index, sites.Length - index);
+			storeSites(sites);
+		}
+
+		internal void addFavorite(Favorite favorite)
+		{
+			Favorite[] favorites = new Favorite[_favorites.Length + 1];
+			_favorites.CopyTo(favorites, 0);
+			favorites[_favorites.Length] = favorite;
+			storeFavorites(favorites);
+		}
+
+		internal void deleteFavorite(int index)
+		{
+			Favorite[] favorites = new Favorite[_favorites.Length - 1];
+			Array.Copy(_favorites, 0, favorites, 0, index);
+			Array.Copy(_favorites, index + 1, favorites, index, favorites.Length - index);
+			storeFavorites(favorites);
+		}
+
+		private void addSiteButton_Click(object sender, System.EventArgs e)
+		{
+			Site site = new Site();
+			if (new FormSiteEdit(site).ShowDialog(this) == DialogResult.OK)
+			{
+				addSite(site);
+				siteListView.Items[_sites.Length - 1].Selected = true;
+			}
+		}
+
+		private void editSiteButton_Click(object sender, System.EventArgs e)
+		{
+			int index = siteListView.SelectedIndices[0];
+			if (new FormSiteEdit(_sites[index]).ShowDialog(this) == DialogResult.OK)
+			{
+				storeSites(_sites);
+				siteListView.Items[index].Selected = true;
+			}
+		}
+
+		private void deleteSiteButton_Click(object sender, System.EventArgs e)
+		{
+			deleteSite(siteListView.SelectedIndices[0]);
+		}
+
+		private void addFavoriteButton_Click(object sender, System.EventArgs e)
+		{
+			Favorite favorite = new Favorite();
+			favorite.Name = SetupDefault.FavoriteName;
+			favorite.Description = SetupDefault.FavoriteDescription;
+			if (new FormFavoriteEdit(favorite, _sites).ShowDialog(this) == DialogResult.OK)
+			{
+				addFavorite(favorite);
+				favoriteListView.Items[_favorites.Length - 1].Selected = true;
+			}
+		}
+
+		private void editFavoriteButton_Click(object sender, System.EventArgs e)
+		{
+			int index = favoriteListView.SelectedIndices[0];
+			if (new FormFavoriteEdit(_favorites[index], _sites).ShowDialog(this) == DialogResult.OK)
+			{
+				storeFavorites(_favorites);
+				favoriteListView.Items[index].Selected = true;
+			}
+		}
+
+		private void deleteFavoriteButton_Click(object sender, System.EventArgs e)
+		{
+			deleteFavorite(favoriteListView.SelectedIndices[0]);
 		}
 
 		#endregion
