@@ -530,10 +530,11 @@ namespace Weldavo
 
 		/// <summary>
 		/// Writes the sites as Setup.setSiteDefaults lays them out: the count, then entries 0 to
-		/// count - 1.
+		/// count - 1, and reads them back.
 		/// </summary>
-		private void storeSites(Site[] sites)
+		internal void storeSites()
 		{
+			Site[] sites = _sites;
 			Setup setup = Setup.Instance;
 			setup.beginUpdate();
 			setup.updateInt32(SetupKey.SiteCount, sites.Length);
@@ -558,10 +559,11 @@ namespace Weldavo
 
 		/// <summary>
 		/// Writes the favorites as Setup.setFavoriteDefaults lays them out, with 16 bytes of site
-		/// guid and one byte of site camera for each tile.
+		/// guid and one byte of site camera for each tile, and reads them back.
 		/// </summary>
-		private void storeFavorites(Favorite[] favorites)
+		internal void storeFavorites()
 		{
+			Favorite[] favorites = _favorites;
 			Setup setup = Setup.Instance;
 			setup.beginUpdate();
 			setup.updateInt32(SetupKey.FavoriteCount, favorites.Length);
@@ -590,7 +592,8 @@ namespace Weldavo
 			Site[] sites = new Site[_sites.Length + 1];
 			_sites.CopyTo(sites, 0);
 			sites[_sites.Length] = site;
-			storeSites(sites);
+			_sites = sites;
+			storeSites();
 		}
 
 		/// <summary>Later sites move down one entry. Favorites keep the site's guid.</summary>
@@ -599,7 +602,8 @@ namespace Weldavo
 			Site[] sites = new Site[_sites.Length - 1];
 			Array.Copy(_sites, 0, sites, 0, index);
 			Array.Copy(_sites, index + 1, sites, index, sites.Length - index);
-			storeSites(sites);
+			_sites = sites;
+			storeSites();
 		}
 
 		internal void addFavorite(Favorite favorite)
@@ -607,7 +611,8 @@ namespace Weldavo
 			Favorite[] favorites = new Favorite[_favorites.Length + 1];
 			_favorites.CopyTo(favorites, 0);
 			favorites[_favorites.Length] = favorite;
-			storeFavorites(favorites);
+			_favorites = favorites;
+			storeFavorites();
 		}
 
 		internal void deleteFavorite(int index)
@@ -615,7 +620,8 @@ namespace Weldavo
 			Favorite[] favorites = new Favorite[_favorites.Length - 1];
 			Array.Copy(_favorites, 0, favorites, 0, index);
 			Array.Copy(_favorites, index + 1, favorites, index, favorites.Length - index);
-			storeFavorites(favorites);
+			_favorites = favorites;
+			storeFavorites();
 		}
 
 		private void addSiteButton_Click(object sender, System.EventArgs e)
@@ -633,7 +639,7 @@ namespace Weldavo
 			int index = siteListView.SelectedIndices[0];
 			if (new FormSiteEdit(_sites[index]).ShowDialog(this) == DialogResult.OK)
 			{
-				storeSites(_sites);
+				storeSites();
 				siteListView.Items[index].Selected = true;
 			}
 		}
@@ -660,7 +666,7 @@ namespace Weldavo
 			int index = favoriteListView.SelectedIndices[0];
 			if (new FormFavoriteEdit(_favorites[index], _sites).ShowDialog(this) == DialogResult.OK)
 			{
-				storeFavorites(_favorites);
+				storeFavorites();
 				favoriteListView.Items[index].Selected = true;
 			}
 		}
