@@ -79,6 +79,7 @@ namespace AxIndigoScreenLib2
 			_playTimer.Tick += delegate { tick(); };
 			_messageTimer.Tick += delegate { HideMessage(); };
 			_signTimer.Tick += delegate { _signTimer.Stop(); _sign = null; Invalidate(); };
+			Build = 1;
 			Language = 0x0409;
 			AudioVolume = 50;
 			DateFormat = iscDateFormat.iscDateFormat_YYYY_MM_DD_HYPHEN;
@@ -100,7 +101,7 @@ namespace AxIndigoScreenLib2
 		public iscTimeFormat TimeFormat { get; set; }
 		public short AudioVolume { get; set; }
 		public bool MuteAudio { get; set; }
-		public int Build { get { return 1; } }
+		public int Build { get; set; }
 		public byte AlphaBlending { get; private set; }
 		public bool VideoOverlay { get; private set; }
 
