@@ -235,9 +235,12 @@ namespace Weldavo
 						MessageBoxDefaultButton.Button1);							
 				}
 			}
-			_directConnectAddr = argv[1];
-			// ushort.Parse throws for negative values or values above 65535.
-			_directConnectPort = ushort.Parse(argv[2]);
+			// Address and port are read only from a well-formed line.
+			if( _connectMode != ConnectMode.NO_AUTO ){
+				_directConnectAddr = argv[1];
+				// ushort.Parse throws for negative values or values above 65535.
+				_directConnectPort = ushort.Parse(argv[2]);
+			}
 		}
 
 		private void initInstance()
@@ -992,6 +995,8 @@ namespace Weldavo
 				return;
 			}
 
+			// A connection chosen in the dialog is not a command-line one.
+			_connectMode = ConnectMode.NO_AUTO;
 			connect();
 		}
 
@@ -1310,7 +1315,7 @@ namespace Weldavo
 
 		private void screenCtrl_CameraLClicked(object sender, AxIndigoScreenLib2._IIndigoScreenCtrlEvents_CameraLClickedEvent e)
 		{
-			screenCtrl.SelectedCamera = e.camera;
+			CameraChanged(this, new ItemCheckEventArgs(e.camera, CheckState.Checked, CheckState.Unchecked));
 		}
 
 		private void screenCtrl_CameraLDblClicked(object sender, AxIndigoScreenLib2._IIndigoScreenCtrlEvents_CameraLDblClickedEvent e)

@@ -304,7 +304,19 @@ namespace Weldavo
 				dialog.Filter = settingsFilter();
 				if (dialog.ShowDialog(this) == DialogResult.OK)
 				{
-					Setup.Instance.imports(dialog.FileName);
+					// A missing file, or one that is not a settings file, is refused.
+					try
+					{
+						Setup.Instance.imports(dialog.FileName);
+					}
+					catch (Exception ex)
+					{
+						if (!(ex is ArgumentException || ex is System.Data.SQLite.SQLiteException))
+							throw;
+						CodeProject.Dialog.AppBox.Show(this, LanguageIdentifier.Instance.String("IDS_MSG_FAIL"),
+							MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
+						return;
+					}
 					loadValues();
 				}
 			}

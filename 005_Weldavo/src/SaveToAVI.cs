@@ -645,8 +645,8 @@ namespace Weldavo
 				return;
 			}
 
-			// Both cancel reasons finish the same way.
-			if (reason == iscPlayStopReason.iscPlayStopReasonCancelAVI || reason == iscPlayStopReason.iscPlayStopReasonCancelAVI)
+			// A cancelled movie finishes here.
+			if (reason == iscPlayStopReason.iscPlayStopReasonCancelAVI)
 			{
 				CancelAVICompleted();
 				return;
