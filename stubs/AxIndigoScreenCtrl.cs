@@ -62,7 +62,7 @@ namespace AxIndigoScreenLib2
 		// saving
 		StreamWriter _movie;
 		string _movieName;
-		DateTime _saveFrom, _saveTo;
+		DateTime _saveFrom, _saveTo, _copiedFrom, _copiedTo;
 		string _backupName;
 		int _backupVideoMask, _backupAudioMask, _backupProgress;
 		bool _backupPaused;
@@ -139,7 +139,15 @@ namespace AxIndigoScreenLib2
 		public iscLayout ScreenLayout
 		{
 			get { return _layout; }
-			set { ScreenLayoutOnly = value; showPageOf(_selected); }
+			set
+			{
+				ScreenLayoutOnly = value;
+				showPageOf(_selected);
+				// A connected playback redraws its frame at the current time and reports it.
+				DateTime time = _time;
+				if (_playSite != null && time != DateTime.MinValue)
+					post(delegate { _events.PlaybackTimeChanged(time); });
+			}
 		}
 
 		/// <summary>The layout alone: the page keeps its first tile where it can.</summary>
@@ -157,14 +165,14 @@ namespace AxIndigoScreenLib2
 		public short SelectedCamera
 		{
 			get { return _selected; }
-			set { SelectedCameraOnly = value; showPageOf(value); }
+			set { SelectedCameraOnly = value; }
 		}
 
-		/// <summary>The selection alone; the page shown stays.</summary>
+		/// <summary>The selection and the page that holds it.</summary>
 		public short SelectedCameraOnly
 		{
 			get { return _selected; }
-			set { _selected = value; Invalidate(); }
+			set { _selected = value; showPageOf(value); }
 		}
 
 		void showPageOf(short tile)
@@ -201,6 +209,7 @@ namespace AxIndigoScreenLib2
 		{
 			Form full = new Form();
 			full.FormBorderStyle = FormBorderStyle.None;
+			full.StartPosition = FormStartPosition.Manual;
 			full.Bounds = Screen.FromControl(this).Bounds;
 			full.TopMost = true;
 			full.BackColor = Color.Black;
@@ -330,11 +339,10 @@ namespace AxIndigoScreenLib2
 				}
 				return true;
 			}
-			catch (Exception e)
+			catch (Exception)
 			{
-				if (e is IOException || e is UnauthorizedAccessException || e is System.Runtime.InteropServices.ExternalException)
-					return false;
-				throw;
+				// Mono's GDI+ reports a file it can't write as a plain Exception.
+				return false;
 			}
 		}
 
@@ -342,10 +350,25 @@ namespace AxIndigoScreenLib2
 
 		#region Connections
 
+		/// <summary>A site, backup or disk file; null when it is missing or can't be read.</summary>
+		static DvrSite load(string path)
+		{
+			try
+			{
+				return DvrSite.Load(path);
+			}
+			catch (Exception e)
+			{
+				if (e is FormatException || e is IOException || e is UnauthorizedAccessException)
+					return null;
+				throw;
+			}
+		}
+
 		/// <summary>Opens the site of an address (or, with port -1, the file at that path): null with the reason it is refused.</summary>
 		static DvrSite open(string address, int port, string user, string password, out iscDisconnect reason)
 		{
-			DvrSite site = DvrSite.Load(port == -1 ? address : DvrSite.SitePath(address));
+			DvrSite site = load(port == -1 ? address : DvrSite.SitePath(address));
 			reason = site == null ? iscDisconnect.iscDisconnectHostNotFound : site.Login(user, password);
 			return reason == iscDisconnect.iscDisconnectUserRequest ? site : null;
 		}
@@ -453,7 +476,7 @@ namespace AxIndigoScreenLib2
 		{
 			post(delegate
 			{
-				DvrSite site = DvrSite.Load(((DiskInfo)Info).Path);
+				DvrSite site = load(((DiskInfo)Info).Path);
 				startPlayback(Info.Name, site, iscDisconnect.iscDisconnectHostNotFound);
 			});
 		}
@@ -647,6 +670,7 @@ namespace AxIndigoScreenLib2
 			});
 		}
 
+		/// <summary>Kept as set: a play keeps to its own range.</summary>
 		public void PlaybackInterval(DateTime From, DateTime To)
 		{
 			_windowFrom = From;
@@ -656,8 +680,8 @@ namespace AxIndigoScreenLib2
 		public void Play(iscPlayType type, DateTime From, DateTime To, iscPlayDirection Direction, int Argument)
 		{
 			stopPlaying();
-			_playFrom = From > _windowFrom ? From : _windowFrom;
-			_playTo = To < _windowTo ? To : _windowTo;
+			_playFrom = From;
+			_playTo = To;
 			int sign = Direction == iscPlayDirection.iscPlayDirectionForward ? 1 : -1;
 			switch (type)
 			{
@@ -665,8 +689,10 @@ namespace AxIndigoScreenLib2
 					DvrSite.Record section = _playSite.Records.Find(delegate(DvrSite.Record r) { return r.ID == Argument && r.From <= To && r.To >= From; });
 					if (section == null)
 						post(delegate { _events.PlaybackPlayStopped(iscPlayStopReason.iscPlayStopReasonNotFound); });
-					else
+					else if (sign > 0)
 						jumpTo(section.From > From ? section.From : From);
+					else
+						jumpTo(section.To < To ? section.To : To);
 					break;
 				case iscPlayType.iscPlayTypeStep:
 					_time = _time.AddSeconds(sign);
@@ -731,13 +757,13 @@ namespace AxIndigoScreenLib2
 			if (next == DateTime.MinValue)
 			{
 				stop(iscPlayStopReason.iscPlayStopReasonEndOfData);
-				finishSaving();
+				finishSaving(_saveFrom, _saveTo);
 				return;
 			}
 			if (forward ? next > _playTo : next < _playFrom)
 			{
 				stop(iscPlayStopReason.iscPlayStopReasonEndofRequest);
-				finishSaving();
+				finishSaving(_saveFrom, _saveTo);
 				return;
 			}
 			_time = next;
@@ -785,18 +811,23 @@ namespace AxIndigoScreenLib2
 				File.Delete(_movieName);
 		}
 
+		/// <summary>Success keeps the movie and reports it closed; otherwise the movie is dropped unreported.</summary>
 		public bool RequestCloseToMovie(bool Success)
 		{
 			closeMovie(Success);
-			post(delegate { _events.CloseToMovieCompleted(); });
+			if (Success)
+				post(delegate { _events.CloseToMovieCompleted(); });
 			return true;
 		}
 
+		/// <summary>Drops the movie: a play of its range stops for it, else the cancel is reported.</summary>
 		public bool RequestCancelToMovie()
 		{
 			closeMovie(false);
-			stop(iscPlayStopReason.iscPlayStopReasonCancelAVI);
-			post(delegate { _events.CancelToMovieCompleted(); });
+			if (_playTimer.Enabled)
+				stop(iscPlayStopReason.iscPlayStopReasonCancelAVI);
+			else
+				post(delegate { _events.CancelToMovieCompleted(); });
 			return true;
 		}
 
@@ -809,6 +840,7 @@ namespace AxIndigoScreenLib2
 			_backupAudioMask = AudioMask;
 			_backupProgress = -1;
 			_backupPaused = false;
+			_copiedFrom = DateTime.MinValue;
 			return true;
 		}
 
@@ -822,9 +854,13 @@ namespace AxIndigoScreenLib2
 			return true;
 		}
 
+		/// <summary>Ends a backup with what has been copied so far; with nothing copied, nothing is written.</summary>
 		public bool RequestCloseToBackup()
 		{
-			finishSaving();
+			if (_copiedFrom == DateTime.MinValue)
+				_backupName = null;
+			else
+				finishSaving(_copiedFrom, _copiedTo);
 			return true;
 		}
 
@@ -837,6 +873,9 @@ namespace AxIndigoScreenLib2
 				_movie.WriteLine("frame " + time.ToString(DvrSite.TimeLayout, CultureInfo.InvariantCulture) + " " + _playSite.Cameras);
 			if (_backupName != null && !_backupPaused)
 			{
+				if (_copiedFrom == DateTime.MinValue)
+					_copiedFrom = time;
+				_copiedTo = time;
 				double span = Math.Max(1, (_saveTo - _saveFrom).TotalSeconds);
 				int progress = (int)Math.Min(100, (time - _saveFrom).TotalSeconds * 100 / span);
 				if (progress != _backupProgress)
@@ -847,13 +886,12 @@ namespace AxIndigoScreenLib2
 			}
 		}
 
-		/// <summary>Ends a backup when its range has played: the file is written with what lies inside.</summary>
-		void finishSaving()
+		/// <summary>Ends a backup: the file is written with what lies inside from..to of its range.</summary>
+		void finishSaving(DateTime from, DateTime to)
 		{
 			if (_backupName == null)
 				return;
 			string name = _backupName;
-			DateTime from = _saveFrom, to = _saveTo;
 			_backupName = null;
 			iscBackupResult result;
 			try
