@@ -28,6 +28,7 @@ namespace Weldavo.Tests
 		public Action<Form> Answer;
 		readonly System.Windows.Forms.Timer _modal = new System.Windows.Forms.Timer();
 		Form _answered;
+		readonly List<Form> _dialogs = new List<Form>();
 
 		public MainWindow() : this(delegate { return new FormMain(); }) { }
 
@@ -49,6 +50,8 @@ namespace Weldavo.Tests
 			Application.DoEvents();
 			foreach (Form owned in Form.OwnedForms)
 				owned.Dispose();
+			foreach (Form dialog in _dialogs)
+				dialog.Dispose();
 			Form.Dispose();
 			_modal.Dispose();
 		}
@@ -157,6 +160,8 @@ namespace Weldavo.Tests
 			}
 			if (top == null)
 				return;
+			if (!_dialogs.Contains(top))
+				_dialogs.Add(top);
 			string kind = top.GetType().Name;
 			if (kind == "MessageBoxForm")
 			{
