@@ -109,6 +109,17 @@ namespace Weldavo.Tests
 		}
 
 		[Fact]
+		public void MalformedCommandLineShowsItsMessageThenTheNormalWindow()
+		{
+			using (MainWindow w = new MainWindow(delegate { return new FormMain(new string[] { "Live", "dvr.example" }); }))
+			{
+				Assert.Equal(new string[] { "Live Invalid format" }, w.Messages);
+				Assert.Equal("NO_AUTO", field(w.Form, "_connectMode").ToString());
+				Assert.True(w.Get<Control>("btnConnect").Visible);
+			}
+		}
+
+		[Fact]
 		public void ConnectDialogListsTheSitesAndFavoritesSetupHolds()
 		{
 			Setup setup = Setup.Instance;
