@@ -167,6 +167,7 @@ namespace Weldavo.Tests
 		{
 			using (MainWindow w = new MainWindow())
 			{
+				// A stored language that OK has to write over.
 				Setup.Instance.updateInt32(SetupKey.Language, 0);
 				w.Answer = delegate(Form dialog)
 				{
@@ -325,7 +326,8 @@ namespace Weldavo.Tests
 					Assert.Equal(heads[format - 1], new byte[] { image[0], image[1] });
 				}
 
-				// As the backup dialog's Start does once its range is set.
+				// The backup dialog's range and its Start; while the dialog is shown, FormMain hands it
+				// the control's events (_saveBackupMode).
 				SaveToBackup dialog = w.Get<SaveToBackup>("_saveToBackup");
 				DateTime from = day.AddHours(10), to = from.AddSeconds(10);
 				dialog.SetDate(from);

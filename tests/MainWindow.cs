@@ -159,7 +159,10 @@ namespace Weldavo.Tests
 					top = form;
 			}
 			if (top == null)
+			{
+				_answered = null;
 				return;
+			}
 			if (!_dialogs.Contains(top))
 				_dialogs.Add(top);
 			string kind = top.GetType().Name;
