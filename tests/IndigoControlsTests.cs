@@ -84,8 +84,8 @@ namespace Weldavo.Tests
 		public void CalendarSelectsOnlyRecordedDatesAndRaisesDateSelected()
 		{
 			RecordingCalendar calendar = new RecordingCalendar();
-			DateTime recorded = new DateTime(2026, 3, 10, 14, 0, 0), other = new DateTime(2026, 3, 12);
-			calendar.AddRecordingDates(new DateTime[] { recorded });
+			DateTime recorded = new DateTime(2026, 3, 10, 14, 0, 0), other = new DateTime(2026, 3, 12), next = new DateTime(2026, 3, 11);
+			calendar.AddRecordingDates(new DateTime[] { recorded, next });
 			calendar.CurrentDate = new DateTime(2026, 3, 1);
 			DateTime selected = DateTime.MinValue;
 			int raised = 0;
@@ -105,6 +105,15 @@ namespace Weldavo.Tests
 			// The same day again, at another hour, is no change.
 			calendar.SelectedDate = recorded.Date;
 			Assert.Equal(1, raised);
+
+			// After a month change and a pick inside the month, the day selected before can be picked again.
+			calendar.CurrentDate = new DateTime(2026, 4, 1);
+			calendar.CurrentDate = new DateTime(2026, 3, 1);
+			System.Drawing.Rectangle nextCell = (System.Drawing.Rectangle)rectangle.Invoke(calendar, new object[] { next });
+			click(calendar, nextCell.X + 2, nextCell.Y + 2);
+			click(calendar, cell.X + 2, cell.Y + 2);
+			Assert.Equal(3, raised);
+			Assert.Equal(recorded, selected);
 		}
 
 		static EventList.EventItem[] events(int count)

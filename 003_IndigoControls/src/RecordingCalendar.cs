@@ -122,7 +122,7 @@ namespace Indigo.Controls
 					// repainted.
 					Invalidate();
 					_currentDate = value;
-					// Only dates in the new month become clickable; the selected date is left out.
+					// Only dates in the new month become clickable.
 					makeClickableRectangles(value);
 				}
 			}
@@ -143,8 +143,6 @@ namespace Indigo.Controls
 					if ((_selectedDate.Year != value.Year || _selectedDate.Month != value.Month))
 					{
 						_currentDate = value;
-						// Built from the old _selectedDate, which is assigned after this, so the
-						// newly selected day stays in the clickable list.
 						makeClickableRectangles(value);
 						Invalidate();
 					}
@@ -607,11 +605,7 @@ namespace Indigo.Controls
 			{
 				if (dt.Year == baseDate.Year && dt.Month == baseDate.Month)
 				{
-					// The selected date is left out so clicking it again does nothing.
-					if (!isSameDate(dt, _selectedDate))
-					{
-						_recordedDatesInMonth.Add(dt);
-					}
+					_recordedDatesInMonth.Add(dt);
 				}
 			}
 
