@@ -57,6 +57,12 @@ namespace Weldavo.Tests
 			setup.exports(file);
 			setup.updateString(key, "changed");
 
+			// A file without settings is refused, and leaves nothing attached for the next import.
+			string empty = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".db");
+			File.WriteAllBytes(empty, new byte[0]);
+			Assert.Throws<System.Data.SQLite.SQLiteException>(() => setup.imports(empty));
+			File.Delete(empty);
+
 			setup.imports(file);
 			Assert.Equal("exported", setup.findString(key, ""));
 			Assert.Throws<ArgumentException>(() => setup.imports(file + ".missing"));

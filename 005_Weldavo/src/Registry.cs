@@ -271,30 +271,35 @@ namespace Weldavo
                 command.ExecuteNonQuery();
                 command.Parameters.Clear();
 
-                command.CommandText = String.Format(
-                    "SELECT value FROM setup WHERE key='{0}'", SetupKey.Magic);
-                using (SQLiteDataReader reader = command.ExecuteReader())
+                try
                 {
-                    reader.Read();
-                    int magic = Convert.ToInt32(reader[0]);
-                }
+                    command.CommandText = String.Format(
+                        "SELECT value FROM setup WHERE key='{0}'", SetupKey.Magic);
+                    using (SQLiteDataReader reader = command.ExecuteReader())
+                    {
+                        reader.Read();
+                        int magic = Convert.ToInt32(reader[0]);
+                    }
 
-                command.CommandText = String.Format(
-                    "SELECT value FROM setup WHERE key='{0}'", SetupKey.Version);
-                using (SQLiteDataReader reader = command.ExecuteReader())
+                    command.CommandText = String.Format(
+                        "SELECT value FROM setup WHERE key='{0}'", SetupKey.Version);
+                    using (SQLiteDataReader reader = command.ExecuteReader())
+                    {
+                        reader.Read();
+                        string ver = Convert.ToString(reader[0]);
+                    }
+
+                    // Rows from the attached file replace local rows with the same key. Keys that
+                    // exist only locally are kept.
+                    command.CommandText =
+                        "INSERT OR REPLACE INTO setup SELECT * FROM db.setup;";
+                    command.ExecuteNonQuery();
+                }
+                finally
                 {
-                    reader.Read();
-                    string ver = Convert.ToString(reader[0]);
+                    command.CommandText = "DETACH DATABASE db;";
+                    command.ExecuteNonQuery();
                 }
-
-                // Rows from the attached file replace local rows with the same key. Keys that
-                // exist only locally are kept.
-                command.CommandText =
-                    "INSERT OR REPLACE INTO setup SELECT * FROM db.setup;";
-                command.ExecuteNonQuery();
-
-                command.CommandText = "DETACH DATABASE db;";
-                command.ExecuteNonQuery();
             }
         }
         //----------------------------------------------------------------------
