@@ -1412,9 +1412,9 @@ namespace IndigoScreenLib
 
 		public void Dispose()
 		{
-			// Finalize is called directly, then SuppressFinalize stops the runtime from running
-			// the finalizer on this object a second time.
-			Finalize();
+			// The finalizer's teardown runs here, then SuppressFinalize stops the runtime from
+			// running the finalizer on this object a second time.
+			Teardown();
 			GC.SuppressFinalize(this);
 		}
 	}

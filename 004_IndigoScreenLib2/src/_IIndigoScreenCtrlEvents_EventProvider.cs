@@ -734,12 +734,12 @@ namespace IndigoScreenLib2
         }
 
         /// <summary>
-        /// Cleanup runs through Finalize. Suppressing finalization afterwards keeps the runtime
-        /// from running it again for this instance.
+        /// Cleanup runs through the teardown that the finalizer also runs. Suppressing
+        /// finalization afterwards keeps the runtime from running it again for this instance.
         /// </summary>
         public void Dispose()
         {
-            this.Finalize();
+            this.Teardown();
             GC.SuppressFinalize(this);
         }
 
