@@ -37,8 +37,11 @@ namespace Weldavo.Tests
 			Assert.Equal(0, group.CheckedIndex);
 			Assert.False(buttons[2].Checked);
 
+			int enabledChanged = 0;
+			buttons[0].EnabledChanged += delegate { enabledChanged++; };
 			group.Enabled = false;
 			Assert.All(buttons, b => Assert.False(b.Enabled));
+			Assert.Equal(1, enabledChanged);
 			group.CheckedButton = null;
 			Assert.Equal(-1, group.CheckedIndex);
 		}
@@ -68,11 +71,24 @@ namespace Weldavo.Tests
 			table.MoveToFirst();
 			Assert.Equal(10, table.CurrentMinutes);
 
-			// A click on an unrecorded slot does not move; one on a recorded slot does.
+			// A click on an unrecorded slot does not move; one on a recorded slot does. At the
+			// default 480 pixels an hour is 20 pixels: slot 300 (10:00) is at x = 200, and slot
+			// 600 (20:00) at x = 400.
 			click(table, 100, 5);
 			Assert.Equal(10, table.CurrentMinutes);
-			click(table, 300, 5);
+			click(table, 200, 5);
 			Assert.Equal(600, table.CurrentMinutes);
+			recorded[600].type = RecordingType.Selectable;
+			click(table, 400, 5);
+			Assert.Equal(1200, table.CurrentMinutes);
+
+			// Wider, the pixels right of the last hour hold no slot.
+			int resized = 0;
+			table.Resize += delegate { resized++; };
+			table.Size = new System.Drawing.Size(730, 13);
+			Assert.True(resized > 0);
+			click(table, 725, 5);
+			Assert.Equal(1200, table.CurrentMinutes);
 
 			Assert.Throws<ArgumentOutOfRangeException>(() => table.SetRecordingItems(new RecordingItem[10]));
 			table.Clear();
@@ -114,6 +130,14 @@ namespace Weldavo.Tests
 			click(calendar, cell.X + 2, cell.Y + 2);
 			Assert.Equal(3, raised);
 			Assert.Equal(recorded, selected);
+
+			// A date added while its month is shown can be picked at once.
+			DateTime added = new DateTime(2026, 3, 20);
+			calendar.AddRecordingDates(new DateTime[] { added });
+			System.Drawing.Rectangle addedCell = (System.Drawing.Rectangle)rectangle.Invoke(calendar, new object[] { added });
+			click(calendar, addedCell.X + 2, addedCell.Y + 2);
+			Assert.Equal(4, raised);
+			Assert.Equal(added, selected);
 		}
 
 		static EventList.EventItem[] events(int count)
@@ -151,6 +175,13 @@ namespace Weldavo.Tests
 			click(list, 5, 6 * 15 + 3);
 			Assert.Equal(24, list.SelectedEvent.Attachment);
 			Assert.Throws<ArgumentOutOfRangeException>(() => list.Select(9));
+
+			// Made tall enough for every event, the list shows its one page.
+			list.Height = 30 * 15;
+			Assert.Equal(1, list.PageCount);
+			Assert.True(list.LastPage);
+			using (System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(list.Width, list.Height))
+				list.DrawToBitmap(bitmap, new System.Drawing.Rectangle(0, 0, list.Width, list.Height));
 
 			list.SetEvents(events(3));
 			Assert.Equal(0, list.CurrentPage);

@@ -582,7 +582,16 @@ namespace Indigo.Controls
 			Size = size;
 
 			// 리스트당 Item 개수 조정 
-			this._itemCountPerPage = size.Height / CELL_HEIGHT;
+			int count = size.Height / CELL_HEIGHT;
+			if (count != _itemCountPerPage)
+			{
+				// The page holding the first event shown stays in front, and the selection goes,
+				// because its row index would now point at a different event.
+				_currentPage = _currentPage * _itemCountPerPage / count;
+				_selectedIndex = -1;
+			}
+			this._itemCountPerPage = count;
+			base.OnResize(e);
 		}
 		#endregion
 	}

@@ -199,6 +199,7 @@ namespace Indigo.Controls
 		protected override void OnEnabledChanged(EventArgs e)
 		{
 			Invalidate();
+			base.OnEnabledChanged(e);
 		}
 		#endregion
 	}

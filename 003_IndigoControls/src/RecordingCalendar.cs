@@ -212,6 +212,8 @@ namespace Indigo.Controls
 			// Duplicates are kept; dates are matched by year, month and day, so any time of day is
 			// ignored.
 			_recordedDates.AddRange(dates);
+			// New dates in the month shown become clickable at once.
+			makeClickableRectangles(_currentDate);
 			this.Invalidate();
 		}
 
@@ -244,7 +246,10 @@ namespace Indigo.Controls
 				new Point(5 + 6, 17 - 11),					// 右上の座標
 				new Point(5 + 6, 17 - 11 + 12),			// 右下の座標
 			});
-			return new System.Drawing.Region(path);
+			// The region keeps its own copy of the outline, so the path goes at once.
+			System.Drawing.Region region = new System.Drawing.Region(path);
+			path.Dispose();
+			return region;
 		}
 
 		private System.Drawing.Region createNextRegion()
@@ -256,7 +261,10 @@ namespace Indigo.Controls
 				new Point(Size.Width - (6 + 5), 17 - 11 + 12),			// 左下の座標
 			};
 			path.AddPolygon(points);
-			return new System.Drawing.Region(path);
+			// The region keeps its own copy of the outline, so the path goes at once.
+			System.Drawing.Region region = new System.Drawing.Region(path);
+			path.Dispose();
+			return region;
 		}
 
 		// 前の年月が存在するかどうか
@@ -301,9 +309,10 @@ namespace Indigo.Controls
 			// Sorted each time because AddRecordingDates appends in any order.
 			_recordedDates.Sort(new DateTimeComparer());
 			
-			// IndexOf looks for _currentDate exactly, time included; when it is absent the search
-			// starts at -2 and the loop does not run. The loop stops before index 0.
-			for (int index = (_recordedDates.IndexOf(_currentDate) - 1)
+			// The search runs down from the latest date, so the first date found in an earlier month
+			// is the last one of the previous recorded month, whether or not _currentDate itself is
+			// in the list. The loop stops before index 0, which the fallback below returns.
+			for (int index = (_recordedDates.Count - 1)
 					; index > 0; index--)
 			{
 				DateTime dt = (DateTime)_recordedDates[index];
@@ -641,6 +650,17 @@ namespace Indigo.Controls
 
 		#region override functions
 
+		protected override void Dispose(bool disposing)
+		{
+			// The arrow regions go with the control.
+			if (disposing)
+			{
+				_prevRegion.Dispose();
+				_nextRegion.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+
 		protected override void OnMouseDown(MouseEventArgs e)
 		{
 			// Only the left button acts; unlike the time table, the Enabled state is not checked
@@ -719,6 +739,7 @@ namespace Indigo.Controls
 			size.Width = (this.Size.Width >= this.MinSize.Width) ? this.Size.Width : this.MinSize.Width;
 			size.Height = (this.Size.Height >= this.MinSize.Height) ? this.Size.Height : this.MinSize.Height;
 			this.Size = size;
+			base.OnResize(e);
 		}
 
 		#endregion

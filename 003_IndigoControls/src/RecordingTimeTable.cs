@@ -341,29 +341,38 @@ namespace Indigo.Controls
 		// マウスの座標が番組を表示している範囲かどうか
 		private bool isClickable(int x, int y)
 		{
-			// The x coordinate is used as the slot index, so this holds one pixel per slot and a
-			// click past 719 or left of 0 throws.
-			return this.minutes(x) != _currentMinutes
-				&& this.isSelectable(_items[x].type);
+			// The remainder right of the last hour's cell holds no slot.
+			return this.minutes(x) < MAX_HOURS * 60
+				&& this.minutes(x) != _currentMinutes
+				&& this.isSelectable(_items[this.minutes(x) / 2].type);
 		}
 
 		// マウスの「x座標」を「分」に変換
 		private int minutes(int x)
 		{
-			// One pixel per two-minute slot: x = 90 gives minute 180, which is 03:00.
-			return x * 2;
+			// A cell is an hour of 30 two-minute slots: at 720 pixels (cells 30 wide) x = 90 gives
+			// minute 180, which is 03:00.
+			return x * 30 / _cellSize.Width * 2;
 		}
 		
 		#endregion
 
 		#region override functions
 
+		protected override void Dispose(bool disposing)
+		{
+			// The tooltip belongs to no container, so it goes with the control.
+			if (disposing) { _toolTip.Dispose(); }
+			base.Dispose(disposing);
+		}
+
 		protected override void OnMouseMove(MouseEventArgs e)
 		{
-			// x = 400 gives 800 minutes, shown as 13:20.
+			// At 720 pixels, x = 400 gives 800 minutes, shown as 13:20.
 			int hour = minutes(e.X) / 60;
 			int minute = minutes(e.X) - (hour * 60);
 			_toolTip.SetToolTip(this, string.Format("{0:00}:{1:00}", hour, minute));
+			base.OnMouseMove(e);
 		}
 
 		protected override void OnMouseDown(MouseEventArgs e)
@@ -394,7 +403,7 @@ namespace Indigo.Controls
 			// Setting Size here raises OnResize again, but the second call finds nothing to
 			// change.
 			this.Size = size;
-
+			base.OnResize(e);
 		}
 
 		#endregion
@@ -433,9 +442,9 @@ namespace Indigo.Controls
 						image = _imageOverlapped;
 						break;
 				}
-				// Each slot image is drawn at x = slot index, one pixel per slot, with its own
-				// size and clipped by the control.
-				if (image != null) { e.Graphics.DrawImage(image, i, 0); }
+				// Each slot image is drawn at its place in its hour's cell, a 30th of the cell wide
+				// and at least one pixel.
+				if (image != null) { e.Graphics.DrawImage(image, i * _cellSize.Width / 30, 0, (_cellSize.Width + 29) / 30, image.Height); }
 			}
 
 			// 選択箇所の表示.
@@ -444,15 +453,16 @@ namespace Indigo.Controls
 				// 選択位置の色.
 				Brush brush = new SolidBrush(this.SelectionColor);
 
-				// A diamond 8 wide and 8 tall centred on the slot's pixel, e.g. minute 600 centres
-				// it at x = 300, y = 6.
+				// A diamond 8 wide and 8 tall centred on the minute's place in its hour's cell, e.g.
+				// at 720 pixels minute 600 centres it at x = 300, y = 6.
+				int x = this.CurrentMinutes * _cellSize.Width / 60;
 				e.Graphics.FillPolygon(brush, new Point[] {
-						new Point(this.CurrentMinutes / 2, 2), new Point(this.CurrentMinutes / 2 - 4, 6),
-						new Point(this.CurrentMinutes / 2, 10), new Point(this.CurrentMinutes / 2 + 4, 6)
+						new Point(x, 2), new Point(x - 4, 6),
+						new Point(x, 10), new Point(x + 4, 6)
 				});
 				e.Graphics.DrawPolygon(Pens.Black, new Point[] {
-						new Point(this.CurrentMinutes/2, 2), new Point(this.CurrentMinutes/2 - 4, 6),
-						new Point(this.CurrentMinutes/2, 10), new Point(this.CurrentMinutes/2 + 4, 6)
+						new Point(x, 2), new Point(x - 4, 6),
+						new Point(x, 10), new Point(x + 4, 6)
 				});
 
 				brush.Dispose();
