@@ -351,6 +351,24 @@ namespace Weldavo.Tests
 			{
 				playbackConnect(w, null);
 				Assert.Equal(new DateTime(2026, 8, 1, 10, 0, 10), w.Get<DateTime>("_playbackTime"));
+
+				// A movie whose section is gone between its list and the jump: the prepared file is
+				// dropped.
+				string movie = tempFile(".avi");
+				DateTime from = new DateTime(2026, 8, 1, 10, 0, 0), to = from.AddSeconds(10);
+				SaveToAVI dialog = w.Get<SaveToAVI>("_saveToAVI");
+				dialog.FromTimeValue = from;
+				dialog.ToTimeValue = to;
+				w.Set("_saveAVIMode", true);
+				waitStop(w, delegate
+				{
+					Assert.True(w.Form.setAVIInfo(movie, from, to, 0, 0, (IComCodecInfo)w.Screen.GetCodecList().GetValue(0)));
+					Assert.True(File.Exists(movie));
+					((System.Collections.IList)MainWindow.Field(MainWindow.Field(w.Screen, "_playSite"), "Records")).Clear();
+				});
+				w.Set("_saveAVIMode", false);
+				Assert.Equal(new string[] { text("IDS_NOT_FOUND") }, w.Messages);
+				Assert.False(File.Exists(movie));
 			}
 		}
 

@@ -1,4 +1,5 @@
 using System;
+using System.Data.SQLite;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -22,7 +23,7 @@ namespace Weldavo.Tests
 		public void SetupWritesBackMissingKeysAndRoundTripsEachType()
 		{
 			Setup setup = Setup.Instance;
-			string number = newKey(), flag = newKey(), text = newKey(), blob = newKey();
+			string number = newKey(), flag = newKey(), text = newKey(), blob = newKey(), big = newKey();
 
 			// A missing key gives the default and stores it, so a later read with another default
 			// finds the first one.
@@ -39,12 +40,37 @@ namespace Weldavo.Tests
 			setup.updateBool(flag, false);
 			setup.updateString(text, "ünïcode text");
 			setup.updateBLOB(blob, bytes);
+			setup.updateUint32(big, 3000000000u);
 			setup.endUpdate();
 
 			Assert.Equal(-42, setup.findInt32(number, 0));
 			Assert.False(setup.findBool(flag, true));
 			Assert.Equal("ünïcode text", setup.findString(text, ""));
 			Assert.Equal(bytes, setup.findBLOB(blob, new byte[0]));
+			Assert.Equal(3000000000u, setup.findUint32(big, 0));
+		}
+
+		[Fact]
+		public void SettingsFileOfTheFirstVersionIsDeletedAtStart()
+		{
+			// An encrypted 1.0.0 file, migrated away as Setup does when the program starts.
+			string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".db");
+			using (SQLiteConnection old = new SQLiteConnection("Data Source=" + file + ";Password=DATABASE_PASSWORD_PLACEHOLDER"))
+			{
+				old.Open();
+				using (SQLiteCommand command = old.CreateCommand())
+				{
+					command.CommandText = "CREATE TABLE setup(key text NOT NULL COLLATE NOCASE, value NOT NULL DEFAULT '', UNIQUE(key));"
+						+ "INSERT INTO setup VALUES ('version', '1.0.0');";
+					command.ExecuteNonQuery();
+				}
+			}
+
+			using (Registry registry = new Registry())
+			{
+				registry.migrateDatabase(file);
+			}
+			Assert.False(File.Exists(file));
 		}
 
 		[Fact]

@@ -303,10 +303,13 @@ namespace Weldavo
 
         private Region createRegion(Point[] points)
         {
-            GraphicsPath path = new GraphicsPath();
-            path.AddPolygon(points);
+            // The region keeps its own copy of the outline, so the path goes at once.
+            using (GraphicsPath path = new GraphicsPath())
+            {
+                path.AddPolygon(points);
 
-            return new Region(path);
+                return new Region(path);
+            }
         }
         
         private void FormPlayback_Load(object sender, EventArgs e)

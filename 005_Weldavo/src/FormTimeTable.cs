@@ -15,9 +15,12 @@ namespace Weldavo
 
         private Region createRegion(Point[] points)
         {
-            var path = new GraphicsPath();
-            path .AddPolygon(points);
-            return new Region(path);
+            // The region keeps its own copy of the outline, so the path goes at once.
+            using (var path = new GraphicsPath())
+            {
+                path .AddPolygon(points);
+                return new Region(path);
+            }
         }
 
         public void OpenDrawer()

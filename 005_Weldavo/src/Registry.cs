@@ -34,6 +34,9 @@ namespace Weldavo
         //----------------------------------------------------------------------
         public void Dispose()
         {
+            // Null after the parameterless constructor, and once migrateDatabase has closed and
+            // disposed its connection.
+            if (_database == null) return;
             _database.Close();
             _database.Dispose();
         }
@@ -74,7 +77,9 @@ namespace Weldavo
                     }
                     else
                     {
-                        return Convert.ToUInt32(reader[0]);
+                        // updateUint32 stores values above int.MaxValue as negative ints, so the
+                        // value is read as a long and its low 32 bits give the uint back.
+                        return unchecked((uint)Convert.ToInt64(reader[0]));
                     }
                 }
             }
@@ -342,6 +347,7 @@ namespace Weldavo
                 // delete a file that is still held open.
                 _database.Close();
                 _database.Dispose();
+                _database = null;
 
                 // 正しく移行されたら削除する
                 if (resultDelete)

@@ -547,6 +547,7 @@ namespace Weldavo
 				filenameTextBox.Text = dialog.FileName;
 				startButton.Enabled = true;
 			}
+			dialog.Dispose();
 		}
 
 		public void setRecordingSectionList(int[] sections)
@@ -594,6 +595,7 @@ namespace Weldavo
 				_main.closeAVI(false);
 				_main.PlaybackInterval(); // return to live view
 			}
+			dialog.Dispose();
 
 			Invalidate(this.ClientRectangle);
 		}
@@ -639,6 +641,7 @@ namespace Weldavo
 			
 			if (_requestJumpTo && reason == iscPlayStopReason.iscPlayStopReasonNotFound)
 			{
+				_main.closeAVI(false);
 				_main.PlaybackInterval(); // return to live view
 				filenameTextBox.Text = "";
 				updateUI();

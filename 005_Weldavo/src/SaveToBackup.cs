@@ -208,7 +208,7 @@ namespace Weldavo
                 filenameTextBox.Text = dlg.FileName;
                 startButton.Enabled = true;
             }
-
+            dlg.Dispose();
         }
 
         private void checkCameraAll_CheckedChanged(object sender, EventArgs e)
