@@ -1412,8 +1412,8 @@ namespace IndigoScreenLib
 
 		public void Dispose()
 		{
-			// The finalizer's teardown runs here, then SuppressFinalize stops the runtime from
-			// running the finalizer on this object a second time.
+			// Cleanup runs through Teardown. The class declares no finalizer, so SuppressFinalize
+			// only keeps it that way for this object.
 			Teardown();
 			GC.SuppressFinalize(this);
 		}

@@ -3,14 +3,6 @@ namespace IndigoScreenLib2
     internal sealed partial class _IIndigoScreenCtrlEvents_EventProvider
     {
         /// <summary>
-        /// The finalizer runs the same teardown as Dispose for a provider that was never disposed.
-        /// </summary>
-        ~_IIndigoScreenCtrlEvents_EventProvider()
-        {
-            this.Teardown();
-        }
-
-        /// <summary>
         /// The teardown that Dispose runs: every listed sink is unadvised by its cookie, and the
         /// sink list and the connection point go back to null, as after the last remove.
         /// </summary>

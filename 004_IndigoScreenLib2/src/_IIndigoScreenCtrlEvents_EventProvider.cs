@@ -734,8 +734,8 @@ namespace IndigoScreenLib2
         }
 
         /// <summary>
-        /// Cleanup runs through the teardown that the finalizer also runs. Suppressing
-        /// finalization afterwards keeps the runtime from running it again for this instance.
+        /// Cleanup runs through Teardown. The class declares no finalizer, so SuppressFinalize
+        /// only keeps it that way for this instance.
         /// </summary>
         public void Dispose()
         {
